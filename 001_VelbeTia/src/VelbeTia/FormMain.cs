@@ -472,9 +472,9 @@ namespace VelbeTia
                 if (File.Exists(destPath))
                     File.Delete(destPath);
                 DataTable dtSource = PackageDAO.SearchBySQL(String.Format("select * from {0} where {1}={2} and {3}>'{4}'",
-                            PackageDAO.DB_TABLENAME, PackageDAO.FILED_USERID, VALVOZOConst.LoginUser.UserID, PackageDAO.FILED_ENTERDATE, WhereSqlDate)).Tables[0];
+                            PackageDAO.DB_TABLENAME, PackageDAO.F_USERID, VALVOZOConst.LoginUser.UserID, PackageDAO.F_ENTERDATE, WhereSqlDate)).Tables[0];
 
-                ExcelHelper.setDotColumnName(new string[] { PackageDAO.FILED_EXPRESSNO, "单号","物流单号","订单编号" });
+                ExcelHelper.setDotColumnName(new string[] { PackageDAO.F_EXPRESSNO, "单号","物流单号","订单编号" });
                 ExcelHelper.ExportTable2CSVFile(dtSource, destPath);
 
 

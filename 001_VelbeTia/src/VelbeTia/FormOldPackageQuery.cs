@@ -469,11 +469,11 @@ namespace VelbeTia
             //短信信息
             if ("Messaged" == dataGridView1.Columns[e.ColumnIndex].DataPropertyName)
             {
-                e.Value = VelbeTia.DAO.Package.TranslateMessageState2Chinese((int)e.Value);
+                e.Value = Package.TranslateMessageState2Chinese((int)e.Value);
             }
             else if ("State" == dataGridView1.Columns[e.ColumnIndex].DataPropertyName)
             {
-                e.Value = VelbeTia.DAO.Package.TranslateState2Chinese((int)e.Value);
+                e.Value = Package.TranslateState2Chinese((int)e.Value);
             }
             else if ("UserID" == dataGridView1.Columns[e.ColumnIndex].DataPropertyName)
             {

@@ -120,7 +120,7 @@ namespace VelbeTia
                     else
                     {
                         this.listBox1.Items.Insert(0, string.Format("自动入仓失败-单号:{0}", package.ExpressNO));
-                        VALVOZOHelper.LogHelper.WriteLog(string.Format("未入仓单号签收：{0}，待核实！",package.ExpressNO));
+                        LogHelper.WriteLog(string.Format("未入仓单号签收：{0}，待核实！",package.ExpressNO));
                         SpeakVoiceHelper.SpeakVoice("TXT_SIGN_FAILURE_NOEXIST");
                     }
                     package = null;
@@ -157,7 +157,7 @@ namespace VelbeTia
                         if (!VALVOZOConst.ListExpressNOSigned.Contains(this.txtExpressNO.Text))
                             VALVOZOConst.ListExpressNOSigned.Add(this.txtExpressNO.Text);
 
-                        VALVOZOHelper.LogHelper.WriteLog(string.Format("包裹{0}扫描签收成功！",this.txtExpressNO.Text));
+                        LogHelper.WriteLog(string.Format("包裹{0}扫描签收成功！",this.txtExpressNO.Text));
 
                         //查询是否其他未签收
                         int count = PackageDAO.CountNoSignByExpressNO(this.txtExpressNO.Text);
@@ -362,7 +362,7 @@ namespace VelbeTia
             }
             catch (Exception ex)
             {
-                VALVOZOHelper.LogHelper.WriteLog("扫描高拍仪错误:" + ex.Message);
+                LogHelper.WriteLog("扫描高拍仪错误:" + ex.Message);
             }
             finally
             {

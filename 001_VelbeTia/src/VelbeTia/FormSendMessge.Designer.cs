@@ -343,7 +343,7 @@ namespace VelbeTia
             para.Add("SMSAppKey", VALVOZOConst.SMSAppkey);
 
             string sResult = string.Empty;
-            RenvaNo.VALVOZOResult result = new RenvaNo.VALVOZOResult();
+            RenvaNo.Helper.VALVOZOResult result = new RenvaNo.Helper.VALVOZOResult();
 
 
             try
@@ -358,7 +358,7 @@ namespace VelbeTia
                 return;
 
             }
-            result = (RenvaNo.VALVOZOResult)RenvaNo.VALVOZOHelper.JsonHelper.JsonToObject(sResult, result);
+            result = (RenvaNo.Helper.VALVOZOResult)RenvaNo.Helper.JsonHelper.JsonToObject(sResult, result);
             if (result.Result != true)
             {
                 return;

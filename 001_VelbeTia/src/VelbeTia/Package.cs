@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using RenvaNo;
 using RenvaNo.VALVOZOHelper;
+using VelbeTia.DAO;
 
 namespace VelbeTia
 {
@@ -70,7 +71,8 @@ namespace VelbeTia
         /// </summary>
         public enum ExpressState
         {
-            NoSigned = 0, Signed = 1, Excepted = 2
+            NoSigned = 0, Signed = 1, Excepted = 2,
+            Waiting = NoSigned, MessageSended = Excepted
         }
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace VelbeTia
             para.Add("SMSAppKey", VALVOZOConst.SMSAppkey);
 
             string sResult = string.Empty;
-            RenvaNo.VALVOZOResult result = new RenvaNo.VALVOZOResult();
+            RenvaNo.Helper.VALVOZOResult result = new RenvaNo.Helper.VALVOZOResult();
             try
             {
                 sResult = RenvaNo.VALVOZOHelper.HttpHelper.GetResponseString(RenvaNo.VALVOZOHelper.HttpHelper.DoPost(string.Format("http://{0}/SMS/AppSMSHandle.aspx",VALVOZOConst.WebSite), para));
@@ -94,7 +94,7 @@ namespace VelbeTia
             try
             {
                 if (sResult.Length > 0)
-                    result = (RenvaNo.VALVOZOResult)RenvaNo.VALVOZOHelper.JsonHelper.JsonToObject(sResult, result);
+                    result = (RenvaNo.Helper.VALVOZOResult)RenvaNo.Helper.JsonHelper.JsonToObject(sResult, result);
                 sMsgReturn = result.MessageInfo;
                 return result.Result;
             }
@@ -138,7 +138,7 @@ namespace VelbeTia
             }
 
             string sResult = string.Empty;
-            RenvaNo.VALVOZOResult result = new RenvaNo.VALVOZOResult();
+            RenvaNo.Helper.VALVOZOResult result = new RenvaNo.Helper.VALVOZOResult();
             try
             {
                 sResult = RenvaNo.VALVOZOHelper.HttpHelper.GetResponseString(RenvaNo.VALVOZOHelper.HttpHelper.DoPost(string.Format("http://{0}/SMS/AppSMSHandle.aspx", VALVOZOConst.WebSite), para));
@@ -152,7 +152,7 @@ namespace VelbeTia
             try
             {
                 if (sResult.Length > 0)
-                    result = (RenvaNo.VALVOZOResult)RenvaNo.VALVOZOHelper.JsonHelper.JsonToObject(sResult, result);
+                    result = (RenvaNo.Helper.VALVOZOResult)RenvaNo.Helper.JsonHelper.JsonToObject(sResult, result);
                 sMsgReturn = result.MessageInfo;
                 //更新包裹记录sm_send_return
                 DAO.PackageDAO.UpdateMessaged(ExpressNO, result.Result, sMsgReturn);
@@ -186,7 +186,7 @@ namespace VelbeTia
 
 
             string sResult = string.Empty;
-            RenvaNo.VALVOZOResult result = new RenvaNo.VALVOZOResult();
+            RenvaNo.Helper.VALVOZOResult result = new RenvaNo.Helper.VALVOZOResult();
             try
             {
                 sResult = RenvaNo.VALVOZOHelper.HttpHelper.GetResponseString(RenvaNo.VALVOZOHelper.HttpHelper.DoPost(string.Format("http://{0}/SMS/AppSMSHandle.aspx",VALVOZOConst.WebSite), para));
@@ -200,7 +200,7 @@ namespace VelbeTia
             try
             {
                 if (sResult.Length > 0)
-                    result = (RenvaNo.VALVOZOResult)RenvaNo.VALVOZOHelper.JsonHelper.JsonToObject(sResult, result);
+                    result = (RenvaNo.Helper.VALVOZOResult)RenvaNo.Helper.JsonHelper.JsonToObject(sResult, result);
                 sMsgReturn = result.MessageInfo;
                 
                 return result.Result;

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 
 using RenvaNo;
 
-using RenvaNo.VALVOZOWindowsFormsControlLibrary;
 
 namespace VelbeTia.DAO
 {

@@ -4,8 +4,6 @@ using VelbeTia.DB;
 using System.Data.SqlClient;
 using System.Data;
 using VelbeTia;
-using RenvaNo.ClassHelper;
-using RenvaNo.VALVOZOCustomsClients;
 using RenvaNo.VALVOZOHelper;
 
 namespace VelbeTia.DAO
@@ -68,7 +66,7 @@ namespace VelbeTia.DAO
         {
             return DbAccess.Insert(DB_TABLENAME,
                 new string[] { F_EXPRESSCOMPANY, F_EXPRESSNO, F_RECEIVER, F_PHONE, F_FETCHCODE, F_REMARK, F_SHELF, F_STATE, F_OPERATOR, F_ENTERDATE, F_MESSAGED, F_FEESTATE, F_FEESUM, F_SIGNTIME, F_USERID, F_COMPANYID },
-                new object[] { package.ExpressCompany, package.ExpressNO, package.Receiver, package.Phone, package.FetchCode, package.Remark, package.Shelf, package.State, package.Operator, package.EnterDate, package.Messaged, package.FeeState, package.FeeSum, package.SignTime, package.UserID, package.CompanyID });
+                new object[] { package.ExpressCompany, package.ExpressNO, package.Receiver, package.Phone, package.FetchCode, package.Remark, package.Shelf, package.State, package.Operator, package.EnterDate, package.Messaged, package.FeeState, package.FeeSum, string.IsNullOrEmpty(package.SignTime) ? null : package.SignTime, package.UserID, package.CompanyID });
         }
 
         
@@ -116,6 +114,20 @@ namespace VelbeTia.DAO
                 return null;
         }
         #endregion
+
+        public static int UpdateRemark(List<string> lstIDs, string sFieldValue)
+        {
+            return DBDAO.UpdateField(lstIDs, DB_TABLENAME, F_PACKAGEID, F_REMARK, sFieldValue);
+        }
+
+        public static int UpdateSignedByIDs(List<string> lstIDs, Package.ExpressState state)
+        {
+            string ids = JoinPackageIds(string.Join(",", lstIDs.ToArray()));
+            if (string.IsNullOrEmpty(ids)) return 0;
+            string signTime = state == ExpressState.Signed ? "'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'" : "null";
+            return DbAccess.ExecuteSQL(string.Format("update {0} set {1}={2},{3}={4} where {5} in ({6}) and {7}={8}", DB_TABLENAME,
+                F_STATE, (int)state, F_SIGNTIME, signTime, F_PACKAGEID, ids, F_USERID, VALVOZOConst.LoginUser.UserID));
+        }
 
         internal static object CountAll(long UserID)
         {

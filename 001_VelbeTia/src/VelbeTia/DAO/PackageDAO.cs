@@ -43,7 +43,7 @@ namespace VelbeTia.DAO
         internal static Dictionary<string, string> getAllPersonShelfPair()
         {
             Dictionary<string, string> dicRet = new Dictionary<string, string>();
-            string sSql = string.Format("select {0},{1} from {2} where {3}={4} and len({5})>7 and {6}={7}",
+            string sSql = string.Format("select {0},{1} from {2} where {3}={4} and length({5})>7 and {6}={7}",
                 F_PHONE, F_SHELF, DB_TABLENAME, F_STATE, (int)ExpressState.Waiting,
                 F_PHONE, F_USERID, VALVOZOConst.LoginUser.UserID);
             DataSet ds = DbAccess.ExecuteSQLForQuery(sSql);
@@ -350,7 +350,7 @@ namespace VelbeTia.DAO
                             F_USERID, VALVOZOConst.LoginUser.UserID));
                 if (oRets == null) return 0;
 
-                return (int)oRets;
+                return Convert.ToInt32(oRets);
             }
             catch
             {
@@ -758,7 +758,7 @@ namespace VelbeTia.DAO
         internal static int Move2User(List<string> idList, long DestUserId, out string ReturnMsg)
         {
             int iRet = 0; ;
-            if (VALVOZOConst.LoginUser.ManageLevel != UserInfo.LEVEL_MANAGE)
+            if (VALVOZOConst.LoginUser.LoginLevel != UserInfo.LEVEL_MANAGE)
             {
                 ReturnMsg = "非管理员不允许操作！";
                 return -1;
@@ -971,7 +971,7 @@ namespace VelbeTia.DAO
                 string sOldMax = oRet.ToString();
                 if (sOldMax.StartsWith(sRe)) //以当前架子的前缀开头
                 {
-                    sOldMax = sOldMax.Replace(sRe, "");
+                    sOldMax = sOldMax.Substring(sRe.Length);
                     sOldMax = (long.Parse(sOldMax) + 1).ToString();
 
                     if (sOldMax.Length > 3) sOldMax = "999";

@@ -396,7 +396,7 @@ namespace VelbeTia.DAO
 		internal static int Set2StateByExpressNO(string sExpressNO, string DestState,out string ReturnMsg)
 		{
 			int iRet = 0;
-			if (VALVOZOConst.LoginUser.ManageLevel != UserInfo.LEVEL_MANAGE)
+			if (VALVOZOConst.LoginUser.LoginLevel != UserInfo.LEVEL_MANAGE)
 			{
 				ReturnMsg="非管理员不允许操作！";
 				return -1;
@@ -426,7 +426,7 @@ namespace VelbeTia.DAO
 		internal static int Set2State(List<string> idList, long DestState, out string ReturnMsg)
 		{
 			int iRet = 0;
-			if (VALVOZOConst.LoginUser.ManageLevel != UserInfo.LEVEL_MANAGE)
+			if (VALVOZOConst.LoginUser.LoginLevel != UserInfo.LEVEL_MANAGE)
 			{
 				ReturnMsg = "非管理员不允许操作！";
 				return -1;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VelbeTia.DB;
-using SQLSearchHelper;
 
 namespace VelbeTia.DAO
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows;
-using VelbeTia.Forms.Search;
 using RenvaNo.VALVOZOHelper;
 using System.Data;
 using VelbeTia.DAO;

@@ -35,6 +35,11 @@ namespace Microsoft.Office.Interop.Excel
         Sheets Worksheets { [MethodImpl(MethodImplOptions.InternalCall), DispId(494)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
+    [ComImport, TypeIdentifier, Guid("000208DA-0000-0000-C000-000000000046")]
+    public interface Workbook : _Workbook
+    {
+    }
+
     [TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlWBATemplate")]
     public enum XlWBATemplate
     {

@@ -1,0 +1,160 @@
+-- VelbeTia 数据库结构（MariaDB / MySQL），只建缺少的表
+-- 规则：ID列在第一列（表格读 Cells[0]）；状态类字段用 INT；日期时间可为空
+
+CREATE TABLE IF NOT EXISTS Package (
+  PackageId BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ExpressCompany VARCHAR(32) NULL,
+  ExpressNO VARCHAR(32) NOT NULL,
+  Receiver VARCHAR(50) NULL,
+  Phone VARCHAR(20) NULL,
+  FetchCode VARCHAR(32) NULL,
+  Remark VARCHAR(255) NULL,
+  Shelf VARCHAR(24) NULL,
+  State INT NOT NULL DEFAULT 0,
+  Operator VARCHAR(40) NULL,
+  EnterDate DATETIME NULL,
+  Messaged INT NOT NULL DEFAULT 0,
+  FeeState INT NOT NULL DEFAULT 0,
+  FeeSum VARCHAR(16) NULL,
+  SignTime DATETIME NULL,
+  UserID BIGINT NOT NULL,
+  CompanyID BIGINT NOT NULL,
+  PersonGroup VARCHAR(32) NULL,
+  PinYinCode VARCHAR(32) NULL,
+  KEY IX_Package_Company (CompanyID, ExpressNO),
+  KEY IX_Package_User (UserID, ExpressNO),
+  KEY IX_Package_Phone (UserID, Phone, State)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS OldPackage (
+  PackageId BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ExpressCompany VARCHAR(32) NULL,
+  ExpressNO VARCHAR(32) NOT NULL,
+  Receiver VARCHAR(50) NULL,
+  Phone VARCHAR(20) NULL,
+  FetchCode VARCHAR(32) NULL,
+  Remark VARCHAR(255) NULL,
+  Shelf VARCHAR(24) NULL,
+  State INT NOT NULL DEFAULT 0,
+  Operator VARCHAR(40) NULL,
+  EnterDate DATETIME NULL,
+  Messaged INT NOT NULL DEFAULT 0,
+  FeeState INT NOT NULL DEFAULT 0,
+  FeeSum VARCHAR(16) NULL,
+  SignTime DATETIME NULL,
+  UserID BIGINT NOT NULL,
+  CompanyID BIGINT NOT NULL,
+  PersonGroup VARCHAR(32) NULL,
+  PinYinCode VARCHAR(32) NULL,
+  KEY IX_OldPackage_User (UserID, ExpressNO)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS LocalPerson (
+  PersonID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  PersonName VARCHAR(50) NOT NULL,
+  Phone VARCHAR(20) NULL,
+  PinYinCode VARCHAR(32) NULL,
+  Address VARCHAR(200) NULL,
+  Remark VARCHAR(255) NULL,
+  QQ VARCHAR(20) NULL,
+  Wang VARCHAR(50) NULL,
+  Company VARCHAR(100) NULL,
+  CountAll INT NOT NULL DEFAULT 0,
+  RecentTime DATETIME NULL,
+  CompanyID BIGINT NOT NULL,
+  UserID BIGINT NOT NULL,
+  PersonGroup VARCHAR(32) NULL,
+  KEY IX_LocalPerson_User (UserID, PersonName, Phone)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS PackageEmploy (
+  ID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(40) NOT NULL,
+  Phone VARCHAR(20) NULL,
+  EmployNO VARCHAR(16) NULL,
+  Password CHAR(32) NULL,
+  Department VARCHAR(32) NULL,
+  Role VARCHAR(16) NULL,
+  Address VARCHAR(200) NULL,
+  Remark VARCHAR(255) NULL,
+  Ident VARCHAR(32) NULL,
+  Sexy INT NULL,
+  CompanyID BIGINT NOT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS SendPackage (
+  PackageID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Express VARCHAR(32) NULL,
+  ExpressNO VARCHAR(32) NULL,
+  State INT NOT NULL DEFAULT 0,
+  FeeExpress DECIMAL(10,2) NULL,
+  FeeTotal DECIMAL(10,2) NULL,
+  Goods VARCHAR(100) NULL,
+  Weight VARCHAR(16) NULL,
+  InsureFee DECIMAL(10,2) NULL,
+  InsureValue VARCHAR(16) NULL,
+  Receiver VARCHAR(50) NULL,
+  Company VARCHAR(100) NULL,
+  PinYinCode VARCHAR(32) NULL,
+  Phone VARCHAR(20) NULL,
+  Province VARCHAR(32) NULL,
+  City VARCHAR(32) NULL,
+  Town VARCHAR(32) NULL,
+  Address VARCHAR(200) NULL,
+  SendTime VARCHAR(20) NULL,
+  Operator VARCHAR(40) NULL,
+  Sender VARCHAR(50) NULL,
+  SenderPhone VARCHAR(20) NULL,
+  SenderAddress VARCHAR(200) NULL,
+  Remark VARCHAR(255) NULL,
+  UserID BIGINT NULL,
+  CompanyID BIGINT NULL,
+  KEY IX_SendPackage_Company (CompanyID, ExpressNO)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Shelf (
+  ShelfID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(24) NOT NULL,
+  Code VARCHAR(24) NOT NULL,
+  Remark VARCHAR(100) NULL,
+  UserID BIGINT NOT NULL,
+  ShowOrd INT NOT NULL DEFAULT 0,
+  CompanyID BIGINT NULL,
+  UNIQUE KEY UX_Shelf_Name (UserID, Name)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS UserConfig (
+  Id BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID BIGINT NOT NULL,
+  UserName VARCHAR(40) NULL,
+  Code VARCHAR(24) NOT NULL,
+  Label VARCHAR(60) NULL,
+  ConfigVal VARCHAR(50) NULL,
+  Descripe VARCHAR(60) NULL,
+  OnOff INT NOT NULL DEFAULT 0,
+  UNIQUE KEY UX_UserConfig_Code (UserID, Code)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS UserDictConfig (
+  ID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID BIGINT NOT NULL,
+  CompanyID BIGINT NOT NULL,
+  DictCode VARCHAR(32) NOT NULL,
+  DictVal VARCHAR(100) NULL
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS ExpressCompany (
+  ID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ExpressName VARCHAR(16) NOT NULL,
+  SiteURL VARCHAR(32) NULL,
+  SearchURL VARCHAR(100) NULL,
+  NumRule VARCHAR(120) NULL,
+  CompanyID BIGINT NULL,
+  ShowOrd INT NOT NULL DEFAULT 0,
+  UNIQUE KEY UX_Express_Name (CompanyID, ExpressName)
+) DEFAULT CHARSET=utf8mb4;
+
+-- 系统公用物流公司列表（CompanyID=0），各单位未设置自己的列表时使用
+INSERT IGNORE INTO ExpressCompany (ExpressName, CompanyID, ShowOrd) VALUES
+  ('顺丰速运', 0, 1), ('中通快递', 0, 2), ('圆通速递', 0, 3), ('申通快递', 0, 4),
+  ('韵达快递', 0, 5), ('邮政EMS', 0, 6), ('京东物流', 0, 7), ('极兔速递', 0, 8);
