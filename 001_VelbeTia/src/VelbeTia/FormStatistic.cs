@@ -36,10 +36,10 @@ namespace VelbeTia
             string fieldName = "";
 
             string sCompanyWhere = string.Format(" CompanyID={0} and {1}>'{2}' and {3}<'{4}' ", VALVOZOConst.LoginUser.CompanyID, sLabel, sDate1, sLabel, sDate2);
-            string sSQLTemplete_ALL = string.Format("SELECT '小计[当前]',Count(*) as quantity,sum(convert(float, FeeSum)) as Amount FROM Package where {0} union ", sCompanyWhere)
-                                                + string.Format("SELECT '小计[历史]',Count(*) as quantity,sum(convert(float, FeeSum)) as Amount FROM OldPackage where {0} ", sCompanyWhere); ;
+            string sSQLTemplete_ALL = string.Format("SELECT '小计[当前]',Count(*) as quantity,sum(cast(FeeSum as decimal(10,2))) as Amount FROM Package where {0} union ", sCompanyWhere)
+                                                + string.Format("SELECT '小计[历史]',Count(*) as quantity,sum(cast(FeeSum as decimal(10,2))) as Amount FROM OldPackage where {0} ", sCompanyWhere); ;
 
-            string sSQLTemplete = "SELECT a.Item,Count(*) as quantity,sum(Amount) as totalAmount FROM (select {0} as Item,ExpressNO,convert(float,FeeSum) as Amount from Package where {1} union select {0} as Item,ExpressNO,convert(float,FeeSum) as Amount from OldPackage where {1}) a  Group by a.Item order by quantity desc";
+            string sSQLTemplete = "SELECT a.Item,Count(*) as quantity,sum(Amount) as totalAmount FROM (select {0} as Item,ExpressNO,cast(FeeSum as decimal(10,2)) as Amount from Package where {1} union select {0} as Item,ExpressNO,cast(FeeSum as decimal(10,2)) as Amount from OldPackage where {1}) a  Group by a.Item order by quantity desc";
 
             fieldName = "ExpressCompany";
             string sSQLExpress = string.Format(sSQLTemplete, fieldName, sCompanyWhere);
