@@ -576,6 +576,7 @@ namespace VelbeTia
         private void tsmScanOut_Click(object sender, EventArgs e)
         {
             FormScanSend form = new FormScanSend();
+            form.ShowDialog();
         }
 
         /// <summary>
