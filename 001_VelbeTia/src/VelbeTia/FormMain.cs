@@ -387,6 +387,8 @@ namespace VelbeTia
 
         private void tsmUserConfig_Click(object sender, EventArgs e)
         {
+            FormUserConfig form = new FormUserConfig();
+            form.ShowDialog();
         }
 
         private void ServiceOfSMS_Click(object sender, EventArgs e)
