@@ -1,0 +1,46 @@
+#!/bin/bash
+# 启动程序：./scripts/start.sh
+# 安装依赖，启动 MariaDB（数据保存在 .run/ 中，多次运行之间保留）与会员网站替身 stubs/CloudSite，
+# 构建后以 LANG=zh_CN.UTF-8、http_proxy 指向替身运行 mono VelbeTia.exe；程序退出时停止本脚本所起的一切
+DB_PORT="${DB_PORT:-3306}"
+DB_NAME="${DB_NAME:-velbetia}"
+SITE_PORT="${SITE_PORT:-8090}"
+source "$(dirname "$0")/setup.sh"
+install_deps || exit 1
+# 中文字体，界面文字才能显示
+if ! dpkg -s fonts-wqy-microhei >/dev/null 2>&1; then
+  sudo=""
+  [ "$(id -u)" != 0 ] && sudo=sudo
+  $sudo apt-get update && DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y fonts-wqy-microhei || exit 1
+fi
+start_db || { stop_db; exit 1; }
+stop_site() { [ -n "$SITE_PID" ] && kill "$SITE_PID" 2>/dev/null && wait "$SITE_PID" 2>/dev/null; SITE_PID=""; }
+stop_x() { [ -n "$X_PID" ] && kill "$X_PID" 2>/dev/null && wait "$X_PID" 2>/dev/null; X_PID=""; }
+trap 'stop_x; stop_site; stop_db' EXIT
+
+cd "$ROOT"
+dotnet build 001_VelbeTia/VelbeTia.csproj -nologo -v q || exit 1
+dotnet build stubs/CloudSite/CloudSite.csproj -nologo -v q || exit 1
+BIN="$ROOT/001_VelbeTia/bin/Debug/net48"
+# 程序的连接串指向本次启动的数据库
+[ -f "$BIN/VelbeTia.exe.config" ] && sed -i -E "s/Port=[0-9]+;Database=[^;]+;/Port=$DB_PORT;Database=$DB_NAME;/" "$BIN/VelbeTia.exe.config"
+
+mono stubs/CloudSite/bin/Debug/net48/CloudSite.exe "$SITE_PORT" "$RUN/sms-outbox-$SITE_PORT.txt" >"$RUN/cloudsite-$SITE_PORT.log" 2>&1 &
+SITE_PID=$!
+for i in $(seq 1 40); do (echo >"/dev/tcp/127.0.0.1/$SITE_PORT") 2>/dev/null && break; sleep 0.25; done
+echo "会员网站替身：端口 $SITE_PORT，短信发件箱 $RUN/sms-outbox-$SITE_PORT.txt"
+
+# 没有显示器时起一个 Xvfb
+if [ -z "$DISPLAY" ]; then
+  n=90
+  while [ -e "/tmp/.X11-unix/X$n" ] || [ -e "/tmp/.X$n-lock" ]; do n=$((n + 1)); done
+  Xvfb ":$n" -screen 0 1280x900x24 >"$RUN/xvfb.log" 2>&1 &
+  X_PID=$!
+  export DISPLAY=":$n"
+  sleep 1
+  echo "没有显示器，程序运行在 Xvfb $DISPLAY 上"
+fi
+
+[ -f "$BIN/VelbeTia.exe" ] || { echo "未找到 $BIN/VelbeTia.exe（程序入口尚未加入编译）"; exit 1; }
+cd "$BIN"
+LANG=zh_CN.UTF-8 http_proxy="http://127.0.0.1:$SITE_PORT" mono VelbeTia.exe "$@"
