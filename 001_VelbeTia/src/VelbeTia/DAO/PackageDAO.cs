@@ -237,20 +237,23 @@ namespace VelbeTia.DAO
                 signTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             }
 
+            //站长按单位签收（与loadPackageByExpressNO的查找范围一致），其他人只签自己的
+            string sOwnerField = VALVOZOConst.LoginUser.LoginLevel == UserInfo.LEVEL_MANAGE ? F_COMPANYID : F_USERID;
+            long lOwnerID = sOwnerField == F_COMPANYID ? VALVOZOConst.LoginUser.CompanyID : VALVOZOConst.LoginUser.UserID;
             string sSql = string.Empty;
             if (string.IsNullOrEmpty(signTime))
             {
                 sSql = string.Format("update {0} set {1}={2},{3}=null where {4}='{5}' and {6}={7}",
                                      DB_TABLENAME, F_STATE, (int)state,
                                      F_SIGNTIME, F_EXPRESSNO, EscapeSql(ExprssNO),
-                                     F_USERID, VALVOZOConst.LoginUser.UserID);
+                                     sOwnerField, lOwnerID);
             }
             else
             {
                 sSql = string.Format("update {0} set {1}={2},{3}='{4}' where {5}='{6}' and {7}={8}",
                                      DB_TABLENAME, F_STATE, (int)state,
                                      F_SIGNTIME, EscapeSql(signTime), F_EXPRESSNO, EscapeSql(ExprssNO),
-                                     F_USERID, VALVOZOConst.LoginUser.UserID);
+                                     sOwnerField, lOwnerID);
             }
             return DbAccess.ExecuteSQL(sSql);
         }
