@@ -28,6 +28,35 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
+        public void SaveThroughFormWritesRowAndRefusesDuplicateNumber()
+        {
+            TestDb.Reset(TestDb.Clerk());
+            using (FormSendPackage form = new FormSendPackage())
+            {
+                form.txtSender.Text = "张三";
+                form.txtReceiver.Text = "李四";
+                form.txtPhone.Text = "13900139000";
+                form.txtProvince.Text = "浙江省";
+                form.txtTown.Text = "西湖区";
+                form.cbExpress.Text = "顺丰速运";
+                form.txtExpressNO.Text = " SF123 ";
+                form.txtWeight.Text = "1.5kg";
+                form.txtFeeExpress.Text = "12.5";
+                var texts = TestUi.Answering(DialogResult.OK, () => TestUi.Call(form, "btSave_Click", null, null));
+                Assert.Contains("代寄包裹保存成功！（单号：SF123）", texts);
+
+                DataRow row = DbAccess.ExecuteSQLForQuery("select * from SendPackage").Tables[0].Rows[0];
+                Assert.Equal(new object[] { "张三", "李四", "LS", "浙江省", "西湖区", "顺丰速运", "SF123", "1.5kg", 12.5m, 0, "店员", 2L, 100L },
+                    new[] { "Sender", "Receiver", "PinYinCode", "Province", "Town", "Express", "ExpressNO", "Weight", "FeeExpress", "State", "Operator", "UserID", "CompanyID" }.Select(c => row[c]));
+                Assert.NotEqual("", row["SendTime"]);
+
+                texts = TestUi.Answering(DialogResult.OK, () => TestUi.Call(form, "btSave_Click", null, null));
+                Assert.Contains("物流单号不能重复，已经存在单号(SF123)的记录", texts);
+                Assert.Equal(1, SendPackageDAO.CountAll());
+            }
+        }
+
+        [Fact]
         public void QueryListsOwnParcelsWithStateTextAndFilters()
         {
             TestDb.Reset(TestDb.Clerk());
