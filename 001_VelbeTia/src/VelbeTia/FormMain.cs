@@ -578,6 +578,7 @@ namespace VelbeTia
         private void tsmScanOut_Click(object sender, EventArgs e)
         {
             FormScanSend form = new FormScanSend();
+            form.ShowDialog();
         }
 
         /// <summary>
