@@ -195,6 +195,7 @@ namespace VelbeTia.DAO
                 lpDAO.Insert();
                 LocalPersonCache.getInstance().updateCache(lpDAO);
             }
+            else sGroup = lp.Group;
         }
 
         internal static void UpdateRecentInfo(string pPersonName, string pPhone, int n = 1)
