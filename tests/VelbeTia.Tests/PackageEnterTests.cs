@@ -90,6 +90,32 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
+        public void ArrivalSmsGoesThroughSiteWhenSwitchedOn()
+        {
+            TestDb.Reset();
+            VALVOZOConst.WebSite = "www.parcelnotify.example";
+            string outbox = Environment.GetEnvironmentVariable("VELBETIA_SITE_OUTBOX");
+            int before = File.Exists(outbox) ? File.ReadAllLines(outbox).Length : 0;
+            VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTER_MESSAGEAFTERENTER] = new UserConfig { Code = UserConfig.CODE_ENTER_MESSAGEAFTERENTER, OnOff = 1 };
+            try
+            {
+                using (FormPackageEnter form = new FormPackageEnter())
+                {
+                    Assert.Empty(Enter(form, "ZT6000012345", "13912345678"));
+                    Assert.StartsWith("短信已发送-单号ZT6000012345", (string)TestUi.Get<ListBox>(form, "listBox1").Items[0]);
+                }
+            }
+            finally
+            {
+                VALVOZOConst.DictUserConfig.Remove(UserConfig.CODE_ENTER_MESSAGEAFTERENTER);
+            }
+            Package pkg = PackageDAO.SelectByExpressNO("ZT6000012345", VALVOZOConst.LoginUser);
+            string[] line = File.ReadAllLines(outbox).Skip(before).Single().Split('\t');
+            Assert.Equal(new[] { "13912345678", pkg.FetchCode }, new[] { line[2], line[5] });
+            Assert.Equal(1, pkg.Messaged);
+        }
+
+        [Fact]
         public void DuplicateAndEmptyNumbersAreRefused()
         {
             TestDb.Reset();
