@@ -154,5 +154,106 @@ namespace VelbeTia.Tests
                 Assert.Equal(new[] { "合计", "1", "1" }, ReportLine(f, "合计"));
             }
         }
+
+        /// <summary>
+        /// 以当前用户入仓 40 天前签收的包裹，再由归整扫描移入历史表
+        /// </summary>
+        private static void Archive(params string[] nos)
+        {
+            foreach (string no in nos)
+            {
+                DateTime day = DateTime.Now.AddDays(-40);
+                TestDb.Enter(no, state: 1, enterDate: day);
+                DbAccess.ExecuteSQL(string.Format("update Package set SignTime='{0:yyyy-MM-dd HH:mm:ss}' where ExpressNO='{1}'", day, no));
+            }
+            Assert.Equal(nos.Length, PackageScanService.getInstance().DoScanAction(30));
+        }
+
+        /// <summary>
+        /// 历史包裹窗体：设关键字（改变即查询）后调用查询类按钮，查询出错的消息框使测试失败
+        /// </summary>
+        private static void Search(FormOldPackageQuery f, string key = null, string handler = "btSearch_Click")
+        {
+            Assert.Empty(TestUi.Answering(DialogResult.OK, () =>
+            {
+                if (key != null) TestUi.Get<ComboBox>(f, "filterKey").Text = key;
+                TestUi.Call(f, handler, null, E);
+            }));
+        }
+
+        private static FormOldPackageQuery OpenOld(string key)
+        {
+            FormOldPackageQuery f = new FormOldPackageQuery();
+            f.Show();
+            Search(f, key);
+            return f;
+        }
+
+        private static List<string> Listed(FormOldPackageQuery f)
+        {
+            return TestUi.Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ExpressNO"].Value.ToString()).ToList();
+        }
+
+        [Fact]
+        public void OldPackagesFoundByKeyDateAndOwnerThenTurnedBackIntoProblemParcels()
+        {
+            TestDb.Reset(TestDb.Clerk());
+            Archive("ST001");
+            VALVOZOConst.LoginUser = TestDb.Manager();
+            Archive("ST002", "SF003");
+
+            VALVOZOConst.LoginUser = TestDb.Clerk();
+            using (FormOldPackageQuery f = OpenOld(""))
+                Assert.Equal(new[] { "ST001" }, Listed(f));
+
+            VALVOZOConst.LoginUser = TestDb.Manager();
+            using (FormOldPackageQuery f = OpenOld("ST"))
+            {
+                Assert.Equal(new[] { "ST002", "ST001" }, Listed(f));
+                Assert.Equal("2", TestUi.Get<ToolStripStatusLabel>(f, "tsslSystemCount").Text);
+
+                TestUi.Get<DateTimePicker>(f, "dateTimeFrom").Checked = true;
+                TestUi.Get<DateTimePicker>(f, "dateTimeFrom").Value = DateTime.Now.AddDays(-41);
+                TestUi.Get<DateTimePicker>(f, "dateTimeEnd").Checked = true;
+                TestUi.Get<DateTimePicker>(f, "dateTimeEnd").Value = DateTime.Now.AddDays(-40);
+                Search(f);
+                Assert.Equal(2, Listed(f).Count);
+                TestUi.Get<DateTimePicker>(f, "dateTimeFrom").Value = DateTime.Now.AddDays(-39);
+                Search(f);
+                Assert.Empty(Listed(f));
+
+                Search(f, null, "btALLDate_Click");
+                DataGridView grid = TestUi.Get<DataGridView>(f, "dataGridView1");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                VALVOZOConst.MsgPackageNeedRefresh = false;
+                Assert.Contains("1个历史签收包裹转为问题件", TestUi.Answering(DialogResult.OK, () => TestUi.Call(f, "mSetStateExcepted_Click", null, E)).Single());
+                Assert.Equal(new[] { "ST001" }, Listed(f));
+                Assert.True(VALVOZOConst.MsgPackageNeedRefresh);
+            }
+            Package back = PackageDAO.SelectByExpressNO("ST002", VALVOZOConst.LoginUser);
+            Assert.Equal((int)Package.ExpressState.Excepted, back.State);
+            Assert.Equal(1L, back.UserID);
+        }
+
+        [Fact]
+        public void OnlyManagerMayDeleteListedOldPackages()
+        {
+            TestDb.Reset();
+            Archive("ST001", "ST002", "ST003");
+            VALVOZOConst.LoginUser = TestDb.Clerk();
+            using (FormOldPackageQuery f = OpenOld(""))
+            {
+                TestUi.Call(f, "contextMenuStripGrid_Opening", null, new System.ComponentModel.CancelEventArgs());
+                Assert.False(TestUi.Get<ToolStripMenuItem>(f, "mDeleteList").Available);
+            }
+            VALVOZOConst.LoginUser = TestDb.Manager();
+            using (FormOldPackageQuery f = OpenOld(""))
+            {
+                Assert.Contains("3条记录删除成功了！", TestUi.Answering(DialogResult.Yes, () => TestUi.Call(f, "mDeleteList_Click", null, E)));
+                Assert.Empty(Listed(f));
+            }
+            Assert.Equal(0, Convert.ToInt32(OldPackageDAO.CountAll(1)));
+        }
     }
 }
