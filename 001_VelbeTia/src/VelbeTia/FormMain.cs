@@ -138,6 +138,7 @@ namespace VelbeTia
             {
                 tsslAppPath.Text = Application.StartupPath;
                 timerSys60Sec.Start();
+                timerBackup1H.Start();
                 //加载配置
                 UserConfig objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTEROUT_SPEAKVOICE) ?
                                                 VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTEROUT_SPEAKVOICE] : null;

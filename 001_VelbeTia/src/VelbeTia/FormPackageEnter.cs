@@ -249,7 +249,7 @@ namespace VelbeTia
         /// </summary>
         private void printBiaoQian(Package package)
         {
-            FormBiaoQianPrint printer = new FormBiaoQianPrint(); // TODO(lead): FormMain.FMBiaoQianPrint 入编译后改用它
+            FormBiaoQianPrint printer = FormMain.FMBiaoQianPrint;
             DataTable dt = printer.getDataSourceTable("package");
             DataRow dr = dt.NewRow();
             dr[Package.F_FETCHCODE] = package.FetchCode;
