@@ -200,6 +200,27 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
+        public void ArrivalSmsGoesOncePerPhoneThroughTheSiteAndTheGridShowsIt()
+        {
+            TestDb.Reset();
+            VALVOZOConst.WebSite = "www.parcelnotify.example";
+            TestDb.Enter("S1", "13912345678");
+            TestDb.Enter("S2", "13912345678");
+            TestDb.Enter("S3", "13700001111");
+            string outbox = Environment.GetEnvironmentVariable("VELBETIA_SITE_OUTBOX");
+            int before = File.Exists(outbox) ? File.ReadAllLines(outbox).Length : 0;
+            using (FormPackageQuery form = Open())
+            {
+                Select(form, "S1", "S2");
+                Assert.Equal(new[] { "共2个待取包裹，到达短信发送成功1条，失败0条。" }, Menu(form, "mSendMessage_Click"));
+                string[] line = File.ReadAllLines(outbox).Skip(before).Single().Split('\t');
+                Assert.Equal(new[] { "站长", "13912345678", "ARRIVEDSIMPLE", "2" }, line.Skip(1).Take(4));
+                Assert.Equal("已通知1次", Row(form, "S2").Cells["Messaged"].FormattedValue);
+                Assert.Equal("未通知", Row(form, "S3").Cells["Messaged"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void DeleteAsksFirstAndRefusesARowThatIsNoLongerTheClerks()
         {
             TestDb.Reset(TestDb.Clerk());
