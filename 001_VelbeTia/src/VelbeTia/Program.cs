@@ -74,6 +74,8 @@ namespace VelbeTia
                 iniProductInfo();
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                //与Windows一样，界面事件中未处理的异常以异常对话框提示，程序继续运行
+                Application.ThreadException += (sender, e) => new ThreadExceptionDialog(e.Exception).ShowDialog();
 
                 try
                 {
