@@ -132,12 +132,14 @@ namespace VelbeTia.Tests
         {
             TestDb.Reset();
             Send("YT900");
+            using (FormSendPKGQuery query = Query())
             using (FormScanSend form = new FormScanSend())
             {
                 form.txtExpressNO.Text = "YT900'";
                 TestUi.Call(form, "collectExpressNO");
                 Assert.Equal(1, StateOf("YT900"));
                 Assert.Equal("", form.txtExpressNO.Text);
+                Assert.Equal("已揽收", query.dataGridView1.Rows[0].Cells["State"].FormattedValue);
 
                 form.txtExpressNO.Text = "YT404";
                 TestUi.Call(form, "collectExpressNO");

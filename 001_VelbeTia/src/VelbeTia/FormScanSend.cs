@@ -58,6 +58,7 @@ namespace VelbeTia
             {
                 this.listBox1.Items.Insert(0, "揽收成功-单号" + sExpressNO);
                 this.tsslMessage.Text = string.Format("代寄包裹已揽收！（单号：{0}）", sExpressNO);
+                FormSendPKGQuery.RefreshOpened();
                 this.txtExpressNO.Clear();
                 this.txtExpressNO.Focus();
                 return;

@@ -123,6 +123,19 @@ namespace VelbeTia
             this.Cursor = Cursors.Default;
         }
 
+        /// <summary>
+        /// 新寄、揽收之后刷新打开着的代寄包裹查询
+        /// </summary>
+        internal static void RefreshOpened()
+        {
+            FormSendPKGQuery opened = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is FormSendPKGQuery) opened = (FormSendPKGQuery)form;
+            }
+            if (opened != null) opened.SeachByFilterAction();
+        }
+
         private void FormSendPKGQuery_VisibleChanged(object sender, EventArgs e)
         {
             //打开或从菜单再次打开时刷新（新寄、揽收之后）

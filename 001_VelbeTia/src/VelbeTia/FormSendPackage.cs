@@ -82,6 +82,7 @@ namespace VelbeTia
                 MessageBox.Show("保存失败：" + ex.Message, "保存失败");
                 return;
             }
+            FormSendPKGQuery.RefreshOpened();
             MessageBox.Show(string.Format("代寄包裹保存成功！（单号：{0}）", pkg.ExpressNO), "保存");
         }
 
