@@ -44,3 +44,5 @@ fi
 [ -f "$BIN/VelbeTia.exe" ] || { echo "未找到 $BIN/VelbeTia.exe（程序入口尚未加入编译）"; exit 1; }
 cd "$BIN"
 LANG=zh_CN.UTF-8 http_proxy="http://127.0.0.1:$SITE_PORT" mono VelbeTia.exe "$@"
+# 软件授权→重启（Application.Restart）另起一个 mono VelbeTia.exe 后本进程即退出：等它结束再停数据库与替身
+while pgrep -f "mono $BIN/VelbeTia.exe" >/dev/null; do sleep 2; done
