@@ -106,6 +106,13 @@ namespace VelbeTia.Tests
                 Assert.Equal("SF3003,YT1001", Listed(form));
                 form.filterShelf.Text = "";
 
+                DbAccess.ExecuteSQL("update Package set ExpressCompany='韵达快递' where ExpressNO='ZT2002'");
+                TestUi.Call(form, "filterCompany_Enter", null, EventArgs.Empty);
+                TestUi.Get<ComboBox>(form, "filterCompany").SelectedItem = "韵达快递";
+                Assert.Equal("ZT2002", Listed(form));
+                TestUi.Call(form, "btAllCompany_Click", null, EventArgs.Empty);
+                Assert.Equal("CK0001,SF3003,YT1001,ZT2002", Listed(form));
+
                 form.dateTimeFrom.Value = DateTime.Today.AddDays(-1);
                 form.dateTimeFrom.Checked = true;
                 form.SeachByFilterAction();
@@ -136,6 +143,22 @@ namespace VelbeTia.Tests
                 Menu(form, "mSetStateNoSigned_Click");
                 Assert.Equal("未签收", Row(form, "P1").Cells["State"].FormattedValue);
                 Assert.Equal("", PackageDAO.SelectByExpressNO("P1", VALVOZOConst.LoginUser).SignTime);
+            }
+        }
+
+        [Fact]
+        public void RightClickOnASelectedRowKeepsEverySelectedRowForTheMenu()
+        {
+            TestDb.Reset();
+            TestDb.Enter("K1");
+            TestDb.Enter("K2");
+            using (FormPackageQuery form = Open())
+            {
+                Select(form, "K1", "K2");
+                System.Drawing.Rectangle cell = form.dataGridView1.GetCellDisplayRectangle(2, Row(form, "K1").Index, false);
+                TestUi.Call(form.dataGridView1, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0));
+                TestUi.Call(form, "contextMenuStripGrid_Opening", null, new CancelEventArgs());
+                Assert.Equal(2, form.dataGridView1.SelectedRows.Count);
             }
         }
 

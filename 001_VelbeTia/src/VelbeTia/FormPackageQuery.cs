@@ -236,6 +236,7 @@ namespace VelbeTia
         {
             filterCompany.Items.Clear();
             filterCompany.SelectedIndex = filterCompany.Items.IndexOf("不限物流公司");
+            SeachByFilterAction();
         }
 
         private void btALLDate_Click(object sender, EventArgs e)
@@ -457,8 +458,26 @@ namespace VelbeTia
             }
         }
 
+        private List<DataGridViewRow> lstRightClickRows = null;
+
+        //右击已选中的行时记下选中的各行（Mono 的表格右击会改为只选中该行）
+        private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
+        {
+            lstRightClickRows = null;
+            int iRow = dataGridView1.HitTest(e.X, e.Y).RowIndex;
+            if (e.Button == MouseButtons.Right && iRow >= 0 && dataGridView1.Rows[iRow].Selected)
+                lstRightClickRows = dataGridView1.SelectedRows.Cast<DataGridViewRow>().ToList();
+        }
+
         private void contextMenuStripGrid_Opening(object sender, CancelEventArgs e)
         {
+            //右键菜单作用于右击前选中的各行
+            if (lstRightClickRows != null)
+            {
+                foreach (DataGridViewRow row in lstRightClickRows) row.Selected = true;
+                lstRightClickRows = null;
+            }
+
             for (int i = 0; i < contextMenuStripGrid.Items.Count; i++)
             {
                 contextMenuStripGrid.Items[i].Enabled = false;
