@@ -81,21 +81,31 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
-        public void AManagerSignsAColleaguesParcelButAClerkOnlyHisOwn()
+        public void AManagerSignsAndShelvesAColleaguesParcelButAClerkOnlyHisOwn()
         {
             TestDb.Reset(TestDb.Clerk());
             TestDb.Enter("CL3001");
+            TestDb.Enter("CL3003");
             VALVOZOConst.LoginUser = TestDb.Manager();
             TestDb.Enter("MG3002");
+            SaveShelf("一号架", "A1");
             using (FormScanSign form = new FormScanSign())
             {
                 Scan(form, "CL3001");
-                Assert.StartsWith("签收成功-单号CL3001", LastLog(form));
+                Assert.Equal("签收成功-单号CL3001,收货人尚有（2个）其他未签包裹！", LastLog(form));
+            }
+            using (FormScanShelf form = new FormScanShelf())
+            {
+                Scan(form, "A1");
+                Scan(form, "CL3003");
+                Assert.Equal("绑定成功-单号CL3003→货架一号架", LastLog(form));
             }
             Assert.Equal(1, Load("CL3001").State);
+            Assert.Equal("一号架", Load("CL3003").Shelf);
 
             VALVOZOConst.LoginUser = TestDb.Clerk();
             Assert.Equal(0, PackageDAO.UpdateSignedByExpressNO("MG3002", Package.ExpressState.Signed));
+            Assert.Equal(0, PackageDAO.UpdateShelfByExpressNO("MG3002", "一号架"));
         }
 
         [Fact]
@@ -187,13 +197,15 @@ namespace VelbeTia.Tests
                     TestUi.Get<TextBox>(form, "txtCode").Text = code;
                     TestUi.Call(form, "btSave_Click", null, EventArgs.Empty);
                 };
-                Action select = () => TestUi.Call(form, "dataGridView1_SelectionChanged", null, EventArgs.Empty);
+                //点第一行（保存后不留选中行，点原来的行也要载入）
+                Action select = () => grid.CurrentCell = grid.Rows[0].Cells[0];
                 Action<DialogResult> delete = answer => TestUi.Answering(answer, () => TestUi.Call(form, "btDelete_Click", null, EventArgs.Empty));
 
                 List<string> msgs = TestUi.Answering(DialogResult.OK, () => save(" ", "X"));
                 Assert.Equal(new List<string> { "保存失败：货架名不能为空！" }, msgs);
 
                 save("一号架", "A1");
+                Assert.Empty(grid.SelectedRows);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("货架名称", grid.Columns["Name"].HeaderText);
                 Assert.Equal("一号架", ShelfCache.getInstance().LoadShelfNameByCodeNullable("A1"));

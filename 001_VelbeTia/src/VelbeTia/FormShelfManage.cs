@@ -23,6 +23,7 @@ namespace VelbeTia
         private void FormShelfManage_Load(object sender, EventArgs e)
         {
             loadShelves();
+            btNew_Click(sender, e);
         }
 
         private void loadShelves()
@@ -55,6 +56,8 @@ namespace VelbeTia
         private void btNew_Click(object sender, EventArgs e)
         {
             shelfID = 0;
+            //不留选中行：输入框为空即为新增，点任一行（包括原选中行）都重新载入该货架
+            dataGridView1.CurrentCell = null;
             txtName.Clear();
             txtCode.Clear();
             txtRemark.Clear();

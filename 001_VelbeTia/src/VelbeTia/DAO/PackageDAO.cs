@@ -166,17 +166,20 @@ namespace VelbeTia.DAO
         }
         internal static int UpdateShelfByExpressNO(string sExpressNO, string sShelf, bool SyncEnterTime = false)
         {
+            //站长按单位（与SelectByExpressNO/loadPackageByExpressNO的查找范围一致），其他人只限自己的
+            string sOwnerField = VALVOZOConst.LoginUser.LoginLevel == UserInfo.LEVEL_MANAGE ? F_COMPANYID : F_USERID;
+            long lOwnerID = sOwnerField == F_COMPANYID ? VALVOZOConst.LoginUser.CompanyID : VALVOZOConst.LoginUser.UserID;
             string sSql = string.Empty;
             if (SyncEnterTime)
             {
                 string sNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 sSql = string.Format("update {0} set {1}='{2}',{5}='{6}' where {3}='{4}' and {7}={8}", DB_TABLENAME, F_SHELF, EscapeSql(sShelf),
-                    F_EXPRESSNO, EscapeSql(sExpressNO), F_ENTERDATE, sNow, F_USERID, VALVOZOConst.LoginUser.UserID);
+                    F_EXPRESSNO, EscapeSql(sExpressNO), F_ENTERDATE, sNow, sOwnerField, lOwnerID);
             }
             else
             {
                 sSql = string.Format("update {0} set {1}='{2}' where {3}='{4}' and {5}={6}", DB_TABLENAME, F_SHELF, EscapeSql(sShelf),
-                    F_EXPRESSNO, EscapeSql(sExpressNO), F_USERID, VALVOZOConst.LoginUser.UserID);
+                    F_EXPRESSNO, EscapeSql(sExpressNO), sOwnerField, lOwnerID);
             }
             int iRet = DbAccess.ExecuteSQL(sSql);
             return iRet;
@@ -338,11 +341,14 @@ namespace VelbeTia.DAO
         #region 串号综合查询
         public static int CountNoSignByExpressNO(string sExpressNO)
         {
+            //站长按单位（与loadPackageByExpressNO的查找范围一致），其他人只限自己的
+            string sOwnerField = VALVOZOConst.LoginUser.LoginLevel == UserInfo.LEVEL_MANAGE ? F_COMPANYID : F_USERID;
+            long lOwnerID = sOwnerField == F_COMPANYID ? VALVOZOConst.LoginUser.CompanyID : VALVOZOConst.LoginUser.UserID;
             try
             {
                 //先查询该快递号是否有手机号填写
                 object oPhone = DbAccess.ExecuteSQLForScale(string.Format("select {0} from {1} where {2}='{3}' and {4}={5}", F_PHONE, DB_TABLENAME,
-                            F_EXPRESSNO, EscapeSql(sExpressNO), F_USERID, VALVOZOConst.LoginUser.UserID));
+                            F_EXPRESSNO, EscapeSql(sExpressNO), sOwnerField, lOwnerID));
                 if (oPhone == null) return 0;
                 if (oPhone.ToString().Trim().Length == 0) return 0;
 
@@ -350,7 +356,7 @@ namespace VelbeTia.DAO
                     DB_TABLENAME,
                             F_PHONE, EscapeSql(oPhone.ToString()),
                             F_STATE, (int)ExpressState.Signed,
-                            F_USERID, VALVOZOConst.LoginUser.UserID));
+                            sOwnerField, lOwnerID));
                 if (oRets == null) return 0;
 
                 return Convert.ToInt32(oRets);
