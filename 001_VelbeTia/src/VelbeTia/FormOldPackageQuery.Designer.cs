@@ -249,7 +249,7 @@ namespace VelbeTia
             // 
             // dateTimeEnd
             // 
-            this.dateTimeEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimeEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimeEnd.Location = new System.Drawing.Point(313, 40);
             this.dateTimeEnd.Name = "dateTimeEnd";
             this.dateTimeEnd.ShowCheckBox = true;
@@ -258,7 +258,7 @@ namespace VelbeTia
             // 
             // dateTimeFrom
             // 
-            this.dateTimeFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimeFrom.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimeFrom.Location = new System.Drawing.Point(158, 40);
             this.dateTimeFrom.Name = "dateTimeFrom";
             this.dateTimeFrom.ShowCheckBox = true;
