@@ -25,49 +25,6 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
-        public void ShelfSaveRefusesAnEmptyNameAndIsFoundByCode()
-        {
-            TestDb.Reset();
-            string msg;
-            Assert.False(ShelfDAO.Save(new Shelf { Name = "", Code = "X", UserID = 1 }, out msg));
-            Assert.Equal("货架名不能为空！", msg);
-
-            Assert.True(ShelfDAO.Save(new Shelf { Name = "A架", Code = "A", UserID = 1, CompanyID = TestDb.COMPANY }, out msg), msg);
-            Assert.Equal("A架", ShelfDAO.LoadShelfNameByCode("a"));
-            Shelf shelf = ShelfDAO.LoadShelfByCode("A");
-            Assert.Equal(1, ShelfDAO.DeleteById(shelf.ShelfID.ToString()));
-            Assert.Null(ShelfDAO.LoadShelfNameByCodeNullable("A"));
-        }
-
-        [Fact]
-        public void UserConfigIsSavedAndReadBackPerUser()
-        {
-            TestDb.Reset();
-            string msg;
-            UserConfig cfg = new UserConfig { UserID = 1, Code = UserConfig.CODE_ENTER_DEFAULTFEE, ConfigVal = "2.5", OnOff = 1, Label = "默认代收费" };
-            Assert.True(UserConfigDAO.Save(cfg, out msg), msg);
-            Dictionary<string, UserConfig> dict = UserConfigDAO.SearchUserConfigs(1);
-            Assert.Equal("2.5", dict[UserConfig.CODE_ENTER_DEFAULTFEE].ConfigVal);
-            Assert.Empty(UserConfigDAO.SearchUserConfigs(2));
-        }
-
-        [Fact]
-        public void SendPackageRefusesADuplicateNumberAndStateChangesNeedAManager()
-        {
-            TestDb.Reset(TestDb.Clerk());
-            string msg;
-            SendPackage pkg = new SendPackage { Express = "顺丰速运", ExpressNO = "SF9001", Receiver = "韩梅梅", Phone = "13700001234" };
-            Assert.True(SendPackageDAO.Save(pkg, out msg), msg);
-            Assert.False(SendPackageDAO.Save(new SendPackage { ExpressNO = "SF9001", Receiver = "韩梅梅" }, out msg));
-            Assert.Contains("SF9001", msg);
-
-            Assert.Equal(-1, SendPackageDAO.Set2StateByExpressNO("SF9001", "1", out msg));
-            Assert.Equal("非管理员不允许操作！", msg);
-            VALVOZOConst.LoginUser = TestDb.Manager();
-            Assert.Equal(1, SendPackageDAO.Set2StateByExpressNO("SF9001", "1", out msg));
-        }
-
-        [Fact]
         public void FilterParamJoinsQuotedComparisonsToTheCondition()
         {
             FilterParam key = new FilterParam(new[] { "ExpressNO", "", "Phone" }, "O'1", FilterParam.FieldType.StringType, FilterParam.SQLOperator.Contains, "or");

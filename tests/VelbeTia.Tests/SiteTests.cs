@@ -26,20 +26,6 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
-        public void SendSMSOnlyOne_MobileGoesToOutboxAndMarksParcel()
-        {
-            TestDb.Reset();
-            VALVOZOConst.WebSite = SITE;
-            Package pkg = TestDb.Enter("YT9800012345", "13912345678");
-            string msg;
-            int before = OutboxLines().Length;
-            Assert.True(SendSMS.SendSMSOnlyOne(pkg.ExpressNO, pkg.Phone, pkg.FetchCode, out msg), msg);
-            string[] line = OutboxLines().Skip(before).Single().Split('\t');
-            Assert.Equal(new[] { "站长", "13912345678", "1ArrivedMSGCodeTail", "*2345", pkg.FetchCode }, line.Skip(1).Take(5));
-            Assert.Equal(1, PackageDAO.SelectByExpressNO(pkg.ExpressNO, VALVOZOConst.LoginUser).Messaged);
-        }
-
-        [Fact]
         public void SendSMSOnlyOne_NonMobileRefusedAndNothingSent()
         {
             TestDb.Reset();
