@@ -1,5 +1,5 @@
 # 公共准备（被 test.sh / start.sh 引用）：安装依赖，启动只听 127.0.0.1 的 MariaDB，建库建表
-# 数据目录在检出目录下被忽略的 .run/ 中；端口 DB_PORT，库名 DB_NAME
+# 数据目录在检出目录下被忽略的 .run/ 中；端口 DB_PORT，库名 DB_NAME；会员网站替身端口 SITE_PORT
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 RUN="$ROOT/.run"
 SCHEMA="$ROOT/001_VelbeTia/db/schema.sql"
@@ -44,4 +44,19 @@ SQL
 stop_db() {
   [ -n "$DB_PID" ] && kill "$DB_PID" 2>/dev/null && wait "$DB_PID" 2>/dev/null
   DB_PID=""
+}
+
+# 构建并启动会员网站替身 stubs/CloudSite，短信发件箱为 $SITE_OUTBOX
+start_site() {
+  SITE_OUTBOX="$RUN/sms-outbox-$SITE_PORT.txt"
+  dotnet build "$ROOT/stubs/CloudSite/CloudSite.csproj" -nologo -v q || return 1
+  mono "$ROOT/stubs/CloudSite/bin/Debug/net48/CloudSite.exe" "$SITE_PORT" "$SITE_OUTBOX" >"$RUN/cloudsite-$SITE_PORT.log" 2>&1 &
+  SITE_PID=$!
+  local i
+  for i in $(seq 1 40); do (echo >"/dev/tcp/127.0.0.1/$SITE_PORT") 2>/dev/null && break; sleep 0.25; done
+}
+
+stop_site() {
+  [ -n "$SITE_PID" ] && kill "$SITE_PID" 2>/dev/null && wait "$SITE_PID" 2>/dev/null
+  SITE_PID=""
 }

@@ -14,21 +14,17 @@ if ! dpkg -s fonts-wqy-microhei >/dev/null 2>&1; then
   $sudo apt-get update && DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y fonts-wqy-microhei || exit 1
 fi
 start_db || { stop_db; exit 1; }
-stop_site() { [ -n "$SITE_PID" ] && kill "$SITE_PID" 2>/dev/null && wait "$SITE_PID" 2>/dev/null; SITE_PID=""; }
 stop_x() { [ -n "$X_PID" ] && kill "$X_PID" 2>/dev/null && wait "$X_PID" 2>/dev/null; X_PID=""; }
 trap 'stop_x; stop_site; stop_db' EXIT
 
 cd "$ROOT"
 dotnet build 001_VelbeTia/VelbeTia.csproj -nologo -v q || exit 1
-dotnet build stubs/CloudSite/CloudSite.csproj -nologo -v q || exit 1
 BIN="$ROOT/001_VelbeTia/bin/Debug/net48"
 # 程序的连接串指向本次启动的数据库
 [ -f "$BIN/VelbeTia.exe.config" ] && sed -i -E "s/Port=[0-9]+;Database=[^;]+;/Port=$DB_PORT;Database=$DB_NAME;/" "$BIN/VelbeTia.exe.config"
 
-mono stubs/CloudSite/bin/Debug/net48/CloudSite.exe "$SITE_PORT" "$RUN/sms-outbox-$SITE_PORT.txt" >"$RUN/cloudsite-$SITE_PORT.log" 2>&1 &
-SITE_PID=$!
-for i in $(seq 1 40); do (echo >"/dev/tcp/127.0.0.1/$SITE_PORT") 2>/dev/null && break; sleep 0.25; done
-echo "会员网站替身：端口 $SITE_PORT，短信发件箱 $RUN/sms-outbox-$SITE_PORT.txt"
+start_site || exit 1
+echo "会员网站替身：端口 $SITE_PORT，短信发件箱 $SITE_OUTBOX"
 
 # 没有显示器时起一个 Xvfb
 if [ -z "$DISPLAY" ]; then

@@ -7,18 +7,14 @@ SITE_PORT="${SITE_PORT:-$((DB_PORT+5000))}"
 source "$(dirname "$0")/setup.sh"
 install_deps || exit 1
 start_db || { stop_db; exit 1; }
-stop_site() { [ -n "$SITE_PID" ] && kill "$SITE_PID" 2>/dev/null && wait "$SITE_PID" 2>/dev/null; SITE_PID=""; }
 trap 'stop_site; stop_db' EXIT
 
 cd "$ROOT"
 dotnet build tests/VelbeTia.Tests/VelbeTia.Tests.csproj -nologo -v q || exit 1
 # 会员网站替身（stubs/CloudSite），测试程序经 http_proxy 访问它
-dotnet build stubs/CloudSite/CloudSite.csproj -nologo -v q || exit 1
-export VELBETIA_SITE_OUTBOX="$RUN/sms-outbox-$SITE_PORT.txt"
-rm -f "$VELBETIA_SITE_OUTBOX"
-mono stubs/CloudSite/bin/Debug/net48/CloudSite.exe "$SITE_PORT" "$VELBETIA_SITE_OUTBOX" >"$RUN/cloudsite-$SITE_PORT.log" 2>&1 &
-SITE_PID=$!
-for i in $(seq 1 40); do (echo >"/dev/tcp/127.0.0.1/$SITE_PORT") 2>/dev/null && break; sleep 0.25; done
+rm -f "$RUN/sms-outbox-$SITE_PORT.txt"
+start_site || exit 1
+export VELBETIA_SITE_OUTBOX="$SITE_OUTBOX"
 export http_proxy="http://127.0.0.1:$SITE_PORT"
 PKGS="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
 export VELBETIA_TEST_DB="Server=127.0.0.1;Port=$DB_PORT;Database=$DB_NAME;Uid=velbetia;Pwd=velbetia;CharSet=utf8mb4;SslMode=Disabled"

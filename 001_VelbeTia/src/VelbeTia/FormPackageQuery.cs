@@ -417,30 +417,10 @@ namespace VelbeTia
 
         private void deleteByIDList(List<string> lstIDs)
         {
-            int rowEffect = 0;
-
             if (lstIDs.Count == 0) return; // 没有需要处理的行
 
-            string idCommaSel = string.Empty;
-
-            int delRows = 0;
-
-            for (int i = 0; i < lstIDs.Count; i++)
-            {
-                delRows = 0;
-                if (idCommaSel.Length > 0) idCommaSel = idCommaSel + "," + lstIDs[i].ToString();
-                else idCommaSel = lstIDs[i].ToString();
-
-                if (i % 50 == 0 || i == lstIDs.Count - 1)
-                {
-                    //非管理员只能删除自己录入的
-                    delRows = PackageDAO.DeleteByPackageIDs(idCommaSel, VALVOZOConst.LoginUser);
-
-                    if (delRows > 0) rowEffect += delRows;
-
-                    idCommaSel = "";
-                }
-            }
+            //非管理员只能删除自己录入的
+            int rowEffect = PackageDAO.DeleteByPackageIDs(string.Join(",", lstIDs.ToArray()), VALVOZOConst.LoginUser);
 
             MessageBox.Show(string.Format("{0}条记录删除成功了！", rowEffect), "删除");
 
@@ -586,12 +566,8 @@ namespace VelbeTia
             imageBoxCode.Tag = sExpressNO;
 
             //物流单号二维码
-            using (QRCoder.QRCodeGenerator qrGenerator = new QRCoder.QRCodeGenerator())
-            using (QRCoder.QRCodeData qrData = qrGenerator.CreateQrCode(sExpressNO, QRCoder.QRCodeGenerator.ECCLevel.M))
-            {
-                if (imageBoxCode.Image != null) imageBoxCode.Image.Dispose();
-                imageBoxCode.Image = new QRCoder.QRCode(qrData).GetGraphic(3);
-            }
+            if (imageBoxCode.Image != null) imageBoxCode.Image.Dispose();
+            imageBoxCode.Image = FormQRCode.DrawQRCode(sExpressNO, 3);
 
             txtSelectInfo.Text = string.Format("{0}({1}){2}-{3}", dataGridView1.SelectedRows[0].Cells["ExpressCompany"].Value.ToString(), sExpressNO, dataGridView1.SelectedRows[0].Cells["Receiver"].Value.ToString(), dataGridView1.SelectedRows[0].Cells["Phone"].Value.ToString());
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using QRCoder;
 
@@ -29,11 +30,19 @@ namespace VelbeTia
             this.Text = QRTitle;
             lbTitle.Text = QRTitle;
             lbUrl.Text = QRCodeValue;
+            pictureBox1.Image = DrawQRCode(QRCodeValue ?? "", 8);
+        }
+
+        /// <summary>
+        /// 画出内容的二维码，pixels 为每个码点的像素数
+        /// </summary>
+        internal static Bitmap DrawQRCode(string value, int pixels)
+        {
             using (QRCodeGenerator generator = new QRCodeGenerator())
-            using (QRCodeData data = generator.CreateQrCode(QRCodeValue ?? "", QRCodeGenerator.ECCLevel.M))
+            using (QRCodeData data = generator.CreateQrCode(value, QRCodeGenerator.ECCLevel.M))
             using (QRCode code = new QRCode(data))
             {
-                pictureBox1.Image = code.GetGraphic(8);
+                return code.GetGraphic(pixels);
             }
         }
     }
