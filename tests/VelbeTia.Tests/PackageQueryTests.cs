@@ -155,9 +155,7 @@ namespace VelbeTia.Tests
             using (FormPackageQuery form = Open())
             {
                 Select(form, "K1", "K2");
-                System.Drawing.Rectangle cell = form.dataGridView1.GetCellDisplayRectangle(2, Row(form, "K1").Index, false);
-                TestUi.Call(form.dataGridView1, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0));
-                TestUi.Call(form, "contextMenuStripGrid_Opening", null, new CancelEventArgs());
+                TestUi.RightClick(form, form.dataGridView1, Row(form, "K1"));
                 Assert.Equal(2, form.dataGridView1.SelectedRows.Count);
             }
         }

@@ -215,6 +215,27 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
+        public void RightClickOnASelectedReceiverDeletesEverySelectedRow()
+        {
+            TestDb.Reset();
+            Add("张三", "13911110001");
+            Add("李四", "13922220002");
+            Add("王五", "13933330003");
+            using (FormLocalPersonQuery frm = OpenQuery())
+            {
+                DataGridView grid = Grid(frm);
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                grid.Rows[1].Selected = true;
+                TestUi.RightClick(frm, grid, grid.Rows[1]);
+                Assert.Equal("删除选中条目-2条", TestUi.Get<ToolStripMenuItem>(frm, "mDeleteSel").Text);
+                List<string> texts = TestUi.Answering(DialogResult.Yes, () => TestUi.Call(frm, "mDeleteSel_Click", null, EventArgs.Empty));
+                Assert.StartsWith("确认要删除选中的 2 个条目", texts.First());
+                Assert.Equal(1, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void PurgeDeletesOwnReceiversWithNoCheckInForSixMonths()
         {
             TestDb.Reset(TestDb.Clerk());

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using VelbeTia.DAO;
@@ -76,6 +77,30 @@ namespace VelbeTia.Tests
                 TestUi.Answering(DialogResult.OK, () => TestUi.Call(main, "FormMain_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false)));
                 Assert.Contains("=\"\"ZT5001\"\"", File.ReadAllText(csv));
             }
+        }
+
+        /// <summary>
+        /// 菜单与查询窗体打开的对话框关闭后即释放：Mono 上未释放的窗体在终结器中碰到已回收的字体会结束整个程序
+        /// </summary>
+        [Fact]
+        public void DialogsAreDisposedOnceClosedAndNothingIsLeftToTheFinalizer()
+        {
+            TestDb.Reset();
+            using (FormMain main = new FormMain())
+            using (FormLocalPersonQuery query = new FormLocalPersonQuery())
+            {
+                TestUi.Answering(DialogResult.Cancel, () => TestUi.Call(main, "tsmCheckSet_Click", null, EventArgs.Empty));
+                Assert.IsType<FormUserConfig>(TestUi.Answered.First());
+                Assert.True(TestUi.Answered.All(f => f.IsDisposed));
+
+                query.Show();
+                TestUi.Answering(DialogResult.Cancel, () => TestUi.Call(query, "mInsertPerson_Click", null, EventArgs.Empty));
+                Assert.IsType<FormLocalPersonInfo>(TestUi.Answered.First());
+                Assert.True(TestUi.Answered.All(f => f.IsDisposed));
+            }
+            TestUi.Answered.Clear();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }

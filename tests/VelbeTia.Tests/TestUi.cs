@@ -31,11 +31,27 @@ namespace VelbeTia.Tests
         }
 
         /// <summary>
+        /// 在表格的一行上按下鼠标右键，再打开窗体的表格右键菜单
+        /// </summary>
+        public static void RightClick(Form form, DataGridView grid, DataGridViewRow row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row.Index, false);
+            Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0));
+            Call(form, "contextMenuStripGrid_Opening", null, new System.ComponentModel.CancelEventArgs());
+        }
+
+        /// <summary>
+        /// 最近一次 Answering 关闭的窗口
+        /// </summary>
+        public static List<Form> Answered = new List<Form>();
+
+        /// <summary>
         /// 执行动作，其间弹出的模态窗口一律以 result 关闭；返回各消息框的文字（非消息框为其标题）
         /// </summary>
         public static List<string> Answering(DialogResult result, Action action)
         {
             List<string> texts = new List<string>();
+            Answered = new List<Form>();
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -44,6 +60,7 @@ namespace VelbeTia.Tests
                     {
                         FieldInfo text = form.GetType().GetField("msgbox_text", ALL);
                         texts.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                        Answered.Add(form);
                         form.DialogResult = result;
                     }
                 };

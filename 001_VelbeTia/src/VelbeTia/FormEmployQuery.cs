@@ -403,7 +403,7 @@ namespace VelbeTia
                 string id = dataGridView1.SelectedRows[0].Cells["ID"].Value.ToString();
                 f.preID = long.Parse(id);
             }
-            f.ShowDialog();
+            using (f) f.ShowDialog();
             SeachByFilterAction();
         }
 
@@ -413,7 +413,7 @@ namespace VelbeTia
         private void mInsertPerson_Click(object sender, EventArgs e)
         {
             FormEmployInfo f = new FormEmployInfo();
-            f.ShowDialog();
+            using (f) f.ShowDialog();
             SeachByFilterAction();
         }
 
@@ -439,7 +439,7 @@ namespace VelbeTia
                 string id = dataGridView1.SelectedRows[0].Cells["ID"].Value.ToString();
                 f.preID = long.Parse(id);
             }
-            f.ShowDialog();
+            using (f) f.ShowDialog();
             SeachByFilterAction();
         }
 

@@ -49,6 +49,7 @@ namespace VelbeTia
         public FormLocalPersonQuery()
         {
             InitializeComponent();
+            GridRightClick.KeepSelection(dataGridView1);
         }
 
         internal LocalPerson SelectPerson { get; set; }
@@ -302,6 +303,7 @@ namespace VelbeTia
 
         private void contextMenuStripGrid_Opening(object sender, CancelEventArgs e)
         {
+            GridRightClick.Reselect(dataGridView1);
             for (int i = 0; i < this.contextMenuStripGrid.Items.Count; i++)
             {
                 this.contextMenuStripGrid.Items[i].Enabled = false;
@@ -417,7 +419,7 @@ namespace VelbeTia
         private void mImportExcel_Click(object sender, EventArgs e)
         {
             FormExcelImport frm=new FormExcelImport();
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
             this.SeachByFilterAction();
         }
 
@@ -435,7 +437,7 @@ namespace VelbeTia
                 frm.preID = long.Parse(pid);
             }
            
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
 
             this.SeachByFilterAction();
         }
@@ -444,7 +446,7 @@ namespace VelbeTia
         {
             FormLocalPersonInfo frm = new FormLocalPersonInfo();
 
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
 
             this.SeachByFilterAction();
         }
@@ -471,7 +473,7 @@ namespace VelbeTia
                 frm.preID = long.Parse(pid);
             }
 
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
 
             this.SeachByFilterAction();
         }

@@ -70,7 +70,7 @@ namespace VelbeTia
         private void tsmTestFun_Click(object sender, EventArgs e)
         {
             FormFunTest fun = new FormFunTest();
-            fun.ShowDialog();
+            using (fun) fun.ShowDialog();
         }
 
         private void tsmRestart_Click(object sender, EventArgs e)
@@ -221,7 +221,7 @@ namespace VelbeTia
         private void tsmReceiversDB_Click(object sender, EventArgs e)
         {
             FormLocalPersonQuery form = new FormLocalPersonQuery();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         private void tsmDictionary_Click(object sender, EventArgs e)
@@ -378,7 +378,7 @@ namespace VelbeTia
         private void tsmShelfMng_Click(object sender, EventArgs e)
         {
             FormShelfManage form = new FormShelfManage();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         //入仓
@@ -389,7 +389,7 @@ namespace VelbeTia
         private void tsmUserConfig_Click(object sender, EventArgs e)
         {
             FormUserConfig form = new FormUserConfig();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         private void ServiceOfSMS_Click(object sender, EventArgs e)
@@ -402,7 +402,7 @@ namespace VelbeTia
         private void tsmScanShelf_Click(object sender, EventArgs e)
         {
             FormScanShelf form = new FormScanShelf();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         //已签收代收包裹
@@ -520,7 +520,7 @@ namespace VelbeTia
         private void tsmNewSend_Click(object sender, EventArgs e)
         {
             FormSendPackage form = new FormSendPackage();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
         //代寄包裹查询
         private void tsmSendHistory_Click(object sender, EventArgs e)
@@ -573,13 +573,13 @@ namespace VelbeTia
         private void tsmStatistic_Click(object sender, EventArgs e)
         {
             FormStatistic form = new FormStatistic();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         private void tsmScanOut_Click(object sender, EventArgs e)
         {
             FormScanSend form = new FormScanSend();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace VelbeTia
                 FormQRCode form = new FormQRCode();
                 form.QRCodeValue = url;
                 form.QRTitle = "ixdanor-扫码入仓包裹";
-                form.ShowDialog();
+                using (form) form.ShowDialog();
             }   
         }
         //二维码连接查询
@@ -615,13 +615,13 @@ namespace VelbeTia
             FormQRCode form = new FormQRCode();
             form.QRCodeValue = url;
             form.QRTitle = "ixdanor-扫码查包裹";
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
         //员工管理
         private void tsmEmployees_Click(object sender, EventArgs e)
         {
             FormEmployQuery form = new FormEmployQuery();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
         //常用备注管理
         private void tsmUsualRemarks_Click(object sender, EventArgs e)
@@ -647,7 +647,7 @@ namespace VelbeTia
         private void tsmCheckSet_Click(object sender, EventArgs e)
         {
             FormUserConfig form = new FormUserConfig();
-            form.ShowDialog();
+            using (form) form.ShowDialog();
         }
 
         private void tsmBiaoQianSet_Click(object sender, EventArgs e)

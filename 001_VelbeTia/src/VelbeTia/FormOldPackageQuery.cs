@@ -19,6 +19,7 @@ namespace VelbeTia
         public FormOldPackageQuery()
         {
             InitializeComponent();
+            GridRightClick.KeepSelection(dataGridView1);
         }
 
         internal string LastSql;
@@ -414,6 +415,7 @@ namespace VelbeTia
 
         private void contextMenuStripGrid_Opening(object sender, CancelEventArgs e)
         {
+            GridRightClick.Reselect(dataGridView1);
             for (int i = 0; i < contextMenuStripGrid.Items.Count; i++)
             {
                 contextMenuStripGrid.Items[i].Enabled = false;
@@ -622,7 +624,7 @@ namespace VelbeTia
         private void LableTips_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             FormUserConfig frmConfig = new FormUserConfig();
-            frmConfig.ShowDialog();
+            using (frmConfig) frmConfig.ShowDialog();
         }
 
         private void tsslSystemCount_Click(object sender, EventArgs e)

@@ -21,6 +21,7 @@ namespace VelbeTia
         public FormPackageQuery()
         {
             InitializeComponent();
+            GridRightClick.KeepSelection(dataGridView1);
         }
 
         private void btResetKey_Click(object sender, EventArgs e)
@@ -438,26 +439,9 @@ namespace VelbeTia
             }
         }
 
-        private List<DataGridViewRow> lstRightClickRows = null;
-
-        //右击已选中的行时记下选中的各行（Mono 的表格右击会改为只选中该行）
-        private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
-        {
-            lstRightClickRows = null;
-            int iRow = dataGridView1.HitTest(e.X, e.Y).RowIndex;
-            if (e.Button == MouseButtons.Right && iRow >= 0 && dataGridView1.Rows[iRow].Selected)
-                lstRightClickRows = dataGridView1.SelectedRows.Cast<DataGridViewRow>().ToList();
-        }
-
         private void contextMenuStripGrid_Opening(object sender, CancelEventArgs e)
         {
-            //右键菜单作用于右击前选中的各行
-            if (lstRightClickRows != null)
-            {
-                foreach (DataGridViewRow row in lstRightClickRows) row.Selected = true;
-                lstRightClickRows = null;
-            }
-
+            GridRightClick.Reselect(dataGridView1);
             for (int i = 0; i < contextMenuStripGrid.Items.Count; i++)
             {
                 contextMenuStripGrid.Items[i].Enabled = false;

@@ -223,7 +223,7 @@ namespace VelbeTia
         {
             FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.Description = "请选择拍照签收的图片文件夹";
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (dlg) if (dlg.ShowDialog() == DialogResult.OK)
             {
                 if (string.IsNullOrEmpty(dlg.SelectedPath))
                 {

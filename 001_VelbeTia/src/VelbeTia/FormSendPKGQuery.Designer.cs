@@ -302,6 +302,7 @@ namespace VelbeTia
             this.MinimizeBox = false;
             this.Name = "FormSendPKGQuery";
             this.Text = "ixdanor-代寄包裹查询";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.VisibleChanged += new System.EventHandler(this.FormSendPKGQuery_VisibleChanged);
             this.panelSearch.ResumeLayout(false);
             this.panelSearch.PerformLayout();

@@ -92,7 +92,7 @@ namespace VelbeTia
             LocalPerson none = new LocalPerson();
             FormLocalPersonQuery frm = new FormLocalPersonQuery();
             frm.SelectPerson = none;
-            frm.ShowDialog();
+            using (frm) frm.ShowDialog();
 
             LocalPerson person = frm.SelectPerson;
             if (person == null || person == none) return;

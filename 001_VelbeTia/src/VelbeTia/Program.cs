@@ -75,7 +75,7 @@ namespace VelbeTia
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 //与Windows一样，界面事件中未处理的异常以异常对话框提示，程序继续运行
-                Application.ThreadException += (sender, e) => new ThreadExceptionDialog(e.Exception).ShowDialog();
+                Application.ThreadException += (sender, e) => { using (ThreadExceptionDialog dlg = new ThreadExceptionDialog(e.Exception)) dlg.ShowDialog(); };
 
                 try
                 {
