@@ -10,7 +10,6 @@ namespace VelbeTia
     /// </summary>
     static class GridRightClick
     {
-        private static DataGridView rightClickGrid = null;
         private static List<DataGridViewRow> lstRightClickRows = null;
 
         /// <summary>
@@ -24,7 +23,6 @@ namespace VelbeTia
                 int iRow = grid.HitTest(e.X, e.Y).RowIndex;
                 if (e.Button == MouseButtons.Right && iRow >= 0 && grid.Rows[iRow].Selected)
                     lstRightClickRows = grid.SelectedRows.Cast<DataGridViewRow>().ToList();
-                rightClickGrid = grid;
             };
         }
 
@@ -33,11 +31,10 @@ namespace VelbeTia
         /// </summary>
         public static void Reselect(DataGridView grid)
         {
-            if (grid == rightClickGrid && lstRightClickRows != null)
+            if (lstRightClickRows != null && lstRightClickRows[0].DataGridView == grid)
             {
                 foreach (DataGridViewRow row in lstRightClickRows) row.Selected = true;
             }
-            rightClickGrid = null;
             lstRightClickRows = null;
         }
     }
