@@ -44,6 +44,18 @@ namespace VelbeTia.Tests
         }
 
         [Fact]
+        public void DayOrderCodeCountsOnPastNineHundredNinetyNine()
+        {
+            TestDb.Reset();
+            VALVOZOConst.FetchCodeRule = "当日顺序码";
+            string day = DateTime.Now.Day.ToString("00");
+            TestDb.Enter("YT0999");
+            DbAccess.ExecuteSQL("update Package set FetchCode='" + day + "999'");
+            Assert.Equal(day + "1000", TestDb.Enter("YT1000").FetchCode);
+            Assert.Equal(day + "1001", TestDb.Enter("YT1001").FetchCode);
+        }
+
+        [Fact]
         public void SignByExpressNoAndByIdsSetsAndClearsSignTime()
         {
             TestDb.Reset();

@@ -72,8 +72,9 @@ namespace VelbeTia.Tests
                 Assert.Equal(20, VALVOZOConst.iOldPackageDays);
                 Assert.Equal(UserConfig.FETCHCODERULE_SHELFORDER, VALVOZOConst.FetchCodeRule);
 
-                while (DateTime.Now.Second % 3 == 0) Thread.Sleep(200);
+                while (DateTime.Now.Second % 3 != 0) Thread.Sleep(100);
                 string csv = VALVOZOConst.AppRootPath + "\\Bak\\" + DateTime.Now.Hour + ".csv";
+                File.Delete(csv);
                 TestUi.Answering(DialogResult.OK, () => TestUi.Call(main, "FormMain_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false)));
                 Assert.Contains("=\"\"ZT5001\"\"", File.ReadAllText(csv));
             }

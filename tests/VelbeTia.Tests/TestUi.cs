@@ -46,9 +46,9 @@ namespace VelbeTia.Tests
         public static List<Form> Answered = new List<Form>();
 
         /// <summary>
-        /// 执行动作，其间弹出的模态窗口一律以 result 关闭；返回各消息框的文字（非消息框为其标题）
+        /// 执行动作，其间弹出的模态窗口一律以 result 关闭（输入框先填入 input）；返回各消息框的文字（非消息框为其标题）
         /// </summary>
-        public static List<string> Answering(DialogResult result, Action action)
+        public static List<string> Answering(DialogResult result, Action action, string input = null)
         {
             List<string> texts = new List<string>();
             Answered = new List<Form>();
@@ -58,6 +58,7 @@ namespace VelbeTia.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
+                        if (input != null && form is RenvaNo.VALVOZOHelper.FormInputBox) Get<TextBox>(form, "txtInput").Text = input;
                         FieldInfo text = form.GetType().GetField("msgbox_text", ALL);
                         texts.Add(text != null ? (string)text.GetValue(form) : form.Text);
                         Answered.Add(form);

@@ -99,6 +99,9 @@ namespace VelbeTia.Tests
                 TestUi.Call(f, "btALL_Click", null, E);
                 grid.ClearSelection();
                 grid.Rows[0].Selected = true;
+                string name = grid.Rows[0].Cells["Name"].Value.ToString();
+                Assert.Contains("1条记录设置成功！", TestUi.Answering(DialogResult.OK, () => TestUi.Call(f, "mSetHandset_Click", null, E), "13900002222"));
+                Assert.Equal("13900002222", EmployRow(name)["Phone"]);
                 Assert.Contains("1条记录删除成功了！", TestUi.Answering(DialogResult.Yes, () => TestUi.Call(f, "mDeleteSel_Click", null, E)));
                 Assert.Equal(1, EmployeeDAO.CountAll());
                 Assert.Equal(1, grid.Rows.Count);
@@ -141,7 +144,10 @@ namespace VelbeTia.Tests
                 TestUi.Call(f, "btToday_Click", null, E);
                 Assert.Equal(new[] { "中通快递", "3", "4.50" }, ReportLine(f, "中通快递"));
                 Assert.Equal(new[] { "圆通快递", "1", "0.00" }, ReportLine(f, "圆通快递"));
-                Assert.Equal(new[] { "合计", "4", "4.5" }, ReportLine(f, "合计"));
+                Assert.Equal(new[] { "合计", "4", "4.50" }, ReportLine(f, "合计"));
+                Enter("ZT004", "中通快递", "99998.49");
+                TestUi.Call(f, "btReStatictic_Click", null, E);
+                Assert.Equal(new[] { "合计", "5", "100002.99" }, ReportLine(f, "合计"));
 
                 TestUi.Get<RadioButton>(f, "rdoNoGroup").Checked = true;
                 TestUi.Call(f, "btTomorrow_Click", null, E);
@@ -151,7 +157,7 @@ namespace VelbeTia.Tests
                 TestUi.Get<RadioButton>(f, "radioButton2").Checked = true;
                 TestUi.Call(f, "btToday_Click", null, E);
                 Assert.Equal(new[] { "小计[历史]", "1", "1.00" }, ReportLine(f, "小计[历史]"));
-                Assert.Equal(new[] { "合计", "1", "1" }, ReportLine(f, "合计"));
+                Assert.Equal(new[] { "合计", "1", "1.00" }, ReportLine(f, "合计"));
             }
         }
 

@@ -245,6 +245,9 @@ namespace DrabeVex
                 Console.WriteLine(ex.Message);
                 if (cmd != null && cmd.Connection != null)
                     cmd.Connection.Close();
+                sOutMsg = "统计待取包裹数失败：" + ex.Message;
+                iMsgFailed = dictHandsets.Count;
+                return 0;
             }
             sOutMsg = string.Empty;
             bool result = false;

@@ -114,7 +114,8 @@ namespace VelbeTia
         {
             foreach (Control c in this.flowLayoutPanel1.Controls)
                 ((PictureBox)c).Image.Dispose();
-            this.flowLayoutPanel1.Controls.Clear();
+            while (this.flowLayoutPanel1.Controls.Count > 0)
+                this.flowLayoutPanel1.Controls[0].Dispose();
             int iCount = dtSource == null ? 0 : dtSource.Rows.Count;
             this.lbInfo.Text = string.Format("标签模板：{0}  {1}×{2}毫米  共{3}张", sTemplateCode, fLabelWidth, fLabelHeight, iCount);
             for (int i = 0; i < iCount; i++)
@@ -133,7 +134,7 @@ namespace VelbeTia
         }
 
         /// <summary>
-        /// 打印全部标签；没有打印机或打印出错时返回 false 和原因
+        /// 打印全部标签；没有打印机、没有标签或打印出错时返回 false 和原因
         /// </summary>
         internal bool PrintLabels(out string sMsg)
         {
@@ -141,6 +142,11 @@ namespace VelbeTia
             if (PrinterSettings.InstalledPrinters.Count == 0)
             {
                 sMsg = "没有安装打印机，无法打印标签！";
+                return false;
+            }
+            if (dtSource == null || dtSource.Rows.Count == 0)
+            {
+                sMsg = "没有要打印的标签！";
                 return false;
             }
             try

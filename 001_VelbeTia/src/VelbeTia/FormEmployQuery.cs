@@ -338,7 +338,7 @@ namespace VelbeTia
 
             string personName = dataGridView1.SelectedRows[0].Cells["Name"].Value.ToString();
             DAO.Employee person = DAO.EmployeeDAO.loadByEmployName(personName);//检查同名员工是否已经存在
-            if (person != null)
+            if (person != null && person.ID.ToString() != dataGridView1.SelectedRows[0].Cells[0].Value.ToString())
             {
                 MessageBox.Show(string.Format("员工（{0}-{1}）已经存在！不能存在两条同名的员工记录！", personName, newHandset));
                 return;

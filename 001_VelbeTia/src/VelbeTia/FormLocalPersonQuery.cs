@@ -510,8 +510,8 @@ namespace VelbeTia
         {
             DateTime stime = DateTime.Now.AddMonths(-6);
 
-             string strSql = string.Format("update {0} set {1}='{2}' where {1} is null or RTrim({1})=''", "LocalPerson",
-                              "RecentTime", DateTime.Now.AddDays(-200));
+             string strSql = string.Format("update {0} set {1}='{2}' where ({1} is null or RTrim({1})='') and {3}={4}", "LocalPerson",
+                              "RecentTime", DateTime.Now.AddDays(-200), "UserID", VALVOZOConst.LoginUser.UserID);
 
             int num = 0;
 

@@ -113,7 +113,7 @@ namespace VelbeTia
             string fileini = VALVOZOConst.ConfigINIXMLFile; 
             if (!File.Exists(fileini))
             {
-                File.CreateText(fileini);
+                File.CreateText(fileini).Dispose();
             }
             IniXmlHelper ihelper = new IniXmlHelper(fileini);
             string firstform = ihelper.IniReadValue("UserData", "FirstUIForm", "Receiver");
@@ -230,7 +230,8 @@ namespace VelbeTia
             string sourcestr = StringHelper.Array2String(VALVOZOConst.ExpressCompanys);
             string companynames = FormInputBox.ShowInputBox("设置支持物流公司", "请输入要支持的物流公司（多个以逗号分割）：", sourcestr);
             if (companynames == null || companynames == "") return;
-            VALVOZOConst.SaveExpressCompanys(companynames.Replace("，", ","));
+            string sErrors = VALVOZOConst.SaveExpressCompanys(companynames.Replace("，", ","));
+            if (sErrors.Length > 0) MessageBox.Show("以下物流公司保存失败：\n" + sErrors, "设置支持物流公司");
         }
 
         private void menuMain_MenuActivate(object sender, EventArgs e)
@@ -456,7 +457,6 @@ namespace VelbeTia
         {
             #region "备份近期N天入仓包裹数据到CSV"
             int DAYS = 10; //近期10天
-            if (DateTime.Now.Second % 3 == 0) return;
             DateTime dt = DateTime.Now;
             dt = dt.AddDays(-1 * DAYS);
             string WhereSqlDate = dt.ToString("yyyy-MM-dd");
@@ -629,7 +629,7 @@ namespace VelbeTia
             string fileini = VALVOZOConst.ConfigINIXMLFile;
             if (!File.Exists(fileini))
             {
-                File.CreateText(fileini);
+                File.CreateText(fileini).Dispose();
             }            
             IniXmlHelper ihelper = new IniXmlHelper(fileini);            
             string sourcestr = StringHelper.Array2String(VALVOZOConst.RemarksUssally);

@@ -241,6 +241,7 @@ namespace VelbeTia
                 if (this.btOnOrOff.Text == "关闭")
                 {
                     this.timerScanImage.Enabled = false;
+                    this.ScanImageStarted = false;
                     this.btOnOrOff.Text = "启动";
                     this.lbStartState.Text = "高拍仪自动扫描签收已关闭!";
                     this.lbStartState.ForeColor = Color.Red;

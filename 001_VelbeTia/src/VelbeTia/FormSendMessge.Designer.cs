@@ -354,6 +354,7 @@ namespace VelbeTia
             }
             catch (System.Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show("短信发送失败！\n" + ex.Message);
                 return;
 

@@ -84,10 +84,6 @@ namespace VelbeTia
                 groupDispSQl = sSQLTemplete_ALL;
             }
 
-            if (groupDispSQl == sSQLLast)
-            {
-                return;
-            }
             sSQLLast = groupDispSQl;
             data = DbAccess.ExecuteSQLForQueryNoTrans(groupDispSQl).Tables[0];
 
@@ -114,23 +110,23 @@ namespace VelbeTia
             }
 
             int iSum = 0;
-            float fAmount = 0f;
+            decimal fAmount = 0m;
             for (int i = 0; i < data.Rows.Count; i++)
             {
                 tmpItem = data.Rows[i][0].ToString();
                 if (string.IsNullOrEmpty(tmpItem)) tmpItem = "未标记";
 
-                tmpItem = FormatStr(tmpItem, itemWidth - tmpItem.Length);
+                tmpItem = FormatStr(tmpItem, itemWidth - tmpItem.Count(c => c > 255)); //汉字占两格宽
 
                 tmpSum = data.Rows[i][1].ToString();
-                tmpSum = FormatStr(tmpSum, countWidth - tmpSum.Length);
+                tmpSum = FormatStr(tmpSum, countWidth - tmpSum.Count(c => c > 255));
                 if (tmpSum.Trim().Length == 0) tmpSum = "0";
                 iSum += int.Parse(tmpSum.Trim());
 
                 tmpAmount = data.Rows[i][2].ToString();
-                tmpAmount = FormatStr(tmpAmount, amountWidth - tmpAmount.Length);
+                tmpAmount = FormatStr(tmpAmount, amountWidth - tmpAmount.Count(c => c > 255));
                 if (tmpAmount.Trim().Length == 0) tmpAmount = "0";
-                fAmount += float.Parse(tmpAmount.Trim());
+                fAmount += decimal.Parse(tmpAmount.Trim());
 
                 txtShowText.Text += Environment.NewLine + tmpItem + tmpSum + tmpAmount;
 
@@ -138,11 +134,11 @@ namespace VelbeTia
             //summary
             txtShowText.Text += Environment.NewLine + RepeatStr("-", (itemWidth + countWidth + amountWidth));
             tmpItem = "合计";
-            tmpItem = FormatStr(tmpItem, itemWidth - tmpItem.Length);
+            tmpItem = FormatStr(tmpItem, itemWidth - tmpItem.Count(c => c > 255));
             tmpSum = iSum.ToString();
-            tmpSum = FormatStr(tmpSum, countWidth - tmpSum.Length);
+            tmpSum = FormatStr(tmpSum, countWidth - tmpSum.Count(c => c > 255));
             tmpAmount = fAmount.ToString();
-            tmpAmount = FormatStr(tmpAmount, amountWidth - tmpAmount.Length);
+            tmpAmount = FormatStr(tmpAmount, amountWidth - tmpAmount.Count(c => c > 255));
             txtShowText.Text += Environment.NewLine + tmpItem + tmpSum + tmpAmount;
         }
 

@@ -124,9 +124,9 @@ namespace VelbeTia
         public static string TranslateMessageState2Chinese(int iState)
         {
             string sMessage = string.Empty;
-            if (iState == -1)
+            if (iState < 0)
             {
-                return string.Format(MessageFailed, iState);
+                return string.Format(MessageFailed, -iState);
             }
             else if (iState == 0)
             {
@@ -191,7 +191,7 @@ namespace VelbeTia
             get { return enterDate; }
             set
             {
-                if (value != null)
+                if (!string.IsNullOrEmpty(value))
                 { enterDate = DateTime.Parse(value).ToString("yyyy-MM-dd HH:mm:ss"); }
             }
         }

@@ -31,8 +31,7 @@ namespace VelbeTia
 
         public SMSMessage PopQueue()
         {
-            object locker = new object();
-            lock (locker)
+            lock (PKGArrivedSMSQueue)
             {
                 if (PKGArrivedSMSQueue.Count > 0)
                 {
@@ -47,6 +46,7 @@ namespace VelbeTia
         public bool EnterQuery(SMSMessage msg)
         {
 
+            lock (PKGArrivedSMSQueue)
             if (PKGArrivedSMSQueue.ContainsKey(msg.Handset))
             {
                 PKGArrivedSMSQueue[msg.Handset].Param1 += msg.Param1;
@@ -76,7 +76,7 @@ namespace VelbeTia
             para.Add("Handset", handset);
             para.Add("Num", iNum.ToString());
             para.Add("Code", sFetchCode);
-            if (sSMSType==null) para.Add("SMSType", "ARRIVEDSIMPLE");
+            para.Add("SMSType", sSMSType ?? "ARRIVEDSIMPLE");
             para.Add("SMSAppKey", VALVOZOConst.SMSAppkey);
 
             string sResult = string.Empty;
@@ -254,6 +254,9 @@ namespace VelbeTia
             {
                 Console.WriteLine(ex.Message);
                 if (dbcmd != null && dbcmd.Connection!=null) dbcmd.Connection.Close();
+                sOutMsg = "统计待取包裹数失败：" + ex.Message;
+                iMsgFailed = dictHandsets.Count;
+                return 0;
             }
             //成功与失败的数量统计
             sOutMsg = string.Empty;

@@ -111,9 +111,9 @@ namespace VelbeTia
         }
 
         /// <summary>
-        /// 保存本单位支持的物流公司（逗号分隔），替换原有列表
+        /// 保存本单位支持的物流公司（逗号分隔），替换原有列表；返回未能保存的公司及原因，全部保存时为空
         /// </summary>
-        public static void SaveExpressCompanys(string names)
+        public static string SaveExpressCompanys(string names)
         {
             List<string> lstNew = new List<string>();
             foreach (string name in names.Split(','))
@@ -124,12 +124,13 @@ namespace VelbeTia
             {
                 if (!lstNew.Remove(dr[Express.F_NAME].ToString())) ExpressDAO.DeleteById(dr[Express.F_EXPRESSID].ToString());
             }
-            string sError;
+            string sError, sErrors = string.Empty;
             foreach (string name in lstNew)
             {
-                ExpressDAO.Save(new Express() { Name = name, CompanyID = LoginUser.CompanyID }, out sError);
+                if (!ExpressDAO.Save(new Express() { Name = name, CompanyID = LoginUser.CompanyID }, out sError)) sErrors += name + "：" + sError + "\n";
             }
             _expressCompanys = null;
+            return sErrors;
         }
         #endregion
 

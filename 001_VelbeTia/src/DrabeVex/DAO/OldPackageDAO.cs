@@ -61,21 +61,24 @@ namespace DrabeVex.DAO
             {
                 if (sIDList.Count == 0) return 0;
                 Package pkg = null;
+                int iMoved = 0;
                 foreach (string id in sIDList)
                 {
                     pkg = loadByPackageID(id);
+                    if (pkg == null) continue;
                     pkg.State = (int)Package.ExpressState.Problem;
                     //如果转换成功
                     if (PackageDAO.Insert(pkg) == 1)
                     {
                         DeleteByPackageID(pkg.PackageId.ToString());
+                        iMoved++;
                     }
                     else
                     {
                         LogHelper.WriteLog("历史包裹转回问题件失败！PackageId=" + pkg.PackageId);
                     }
                 }
-                return sIDList.Count;
+                return iMoved;
             }
             catch (Exception ex)
             {

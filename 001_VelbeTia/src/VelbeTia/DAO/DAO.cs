@@ -33,7 +33,7 @@ namespace VelbeTia.DAO
                                                        "(ID long identity(1,1) not null, " +
                                                     "ExpressName varchar(16) not null," +
                                                 "SiteURL varchar(32) not null," +
-                                             "F_SEARCHURL varchar(100) null," +
+                                             "SearchURL varchar(100) null," +
                                                   "NumRule varchar(120)," +
                                                   "CompanyID long," +
                                                   "ShowOrd int" +

@@ -378,7 +378,7 @@ namespace VelbeTia.DAO
                     "EmployNO", "PackageEmploy", "EmployNO", roleCode, "CompanyID",VALVOZOConst.LoginUser.CompanyID));
             if (obj == null || obj.ToString().Length==0)
             {
-                num = 1;
+                num = 0;
             }
             else
             {

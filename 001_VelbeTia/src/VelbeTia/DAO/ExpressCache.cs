@@ -63,7 +63,7 @@ namespace VelbeTia.DAO
         public Express LoadExpressByName(string sName)
         {
             if (string.IsNullOrEmpty(sName)) return null;
-            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", Express.F_NAME, sName), Express.F_NAME);
+            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", Express.F_NAME, sName.Replace("'", "''")), Express.F_NAME);
             if (drs.Length < 1) return null;
             return ExpressDAO.fillObjByDataRow(drs[0]);
         }
@@ -82,7 +82,7 @@ namespace VelbeTia.DAO
             {
                 express = ExpressDAO.LoadByExpressName(express.Name);
             }
-            if (_cachetable == null) return;
+            if (_cachetable == null || express == null) return;
             if (express.ExpressID > 0)
             {
                 DataRow[] results = _cachetable.Select(String.Format(" {0}={1} ",

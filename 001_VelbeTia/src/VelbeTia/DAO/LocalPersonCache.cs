@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace VelbeTia.DAO
 {
@@ -23,6 +24,12 @@ namespace VelbeTia.DAO
 		private static string escapeFilterValue(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
+		}
+
+		//like 中的通配符与方括号按字面匹配
+		private static string escapeLikeValue(string value)
+		{
+			return Regex.Replace(escapeFilterValue(value), @"[\[\]\*%]", "[$0]");
 		}
 
 		/// <summary>
@@ -49,14 +56,14 @@ namespace VelbeTia.DAO
 			string sSafeKey = escapeFilterValue(sKey);
 			if (sKey.Length == 4)
 			{
-				drs = _cachetable.Select(string.Format("{0} like '%{1}'", LocalPerson.F_PHONE, sSafeKey));
+				drs = _cachetable.Select(string.Format("{0} like '%{1}'", LocalPerson.F_PHONE, escapeLikeValue(sKey)));
 			}
 			else
 			{  //后N
 				if (sKey.Contains("*"))
 				 drs = _cachetable.Select(string.Format("{0} = '{1}'", LocalPerson.F_PHONE, sSafeKey));
 				else
-				drs = _cachetable.Select(string.Format("{0} like '%{1}%'", LocalPerson.F_PHONE, sSafeKey));
+				drs = _cachetable.Select(string.Format("{0} like '%{1}%'", LocalPerson.F_PHONE, escapeLikeValue(sKey)));
 			}
 			foreach (DataRow dr in drs)
 			{
@@ -72,7 +79,7 @@ namespace VelbeTia.DAO
 			if (_cachetable == null || _cachetable.Rows.Count == 0) return rst;
 			DataRow[] drs = null;
 			string sSafeKey = escapeFilterValue(sKey);
-			drs = _cachetable.Select(string.Format(" {0}='{1}' or {2} like '%{3}%'", LocalPerson.F_PINYINCODE, sSafeKey, LocalPerson.F_PERSONNAME, sSafeKey), LocalPerson.F_PERSONNAME);
+			drs = _cachetable.Select(string.Format(" {0}='{1}' or {2} like '%{3}%'", LocalPerson.F_PINYINCODE, sSafeKey, LocalPerson.F_PERSONNAME, escapeLikeValue(sKey)), LocalPerson.F_PERSONNAME);
 
 			foreach (DataRow dr in drs)
 			{

@@ -77,20 +77,23 @@ namespace VelbeTia.DAO
                 if (sIDList.Count == 0)
                     return 0;
                 Package p = null;
+                int iMoved = 0;
                 foreach (var item in sIDList)
                 {
                     p = loadByPackageID(item);
+                    if (p == null) continue;
                     p.State = (int)Package.ExpressState.Excepted;
                     if (PackageDAO.Insert(p) == 1)
                     {//从历史表中删除
                         DeleteByPackageID(p.PackageId.ToString());
+                        iMoved++;
                     }
                     else
                     {
                         LogHelper.WriteLog("历史包裹转回问题件失败！PackageId=" + p.PackageId);
                     }
                 }
-                return sIDList.Count;
+                return iMoved;
             }
             catch (Exception ex)
             {

@@ -43,9 +43,9 @@ namespace VelbeTia.DAO
         internal static Dictionary<string, string> getAllPersonShelfPair()
         {
             Dictionary<string, string> dicRet = new Dictionary<string, string>();
-            string sSql = string.Format("select {0},{1} from {2} where {3}={4} and length({5})>7 and {6}={7}",
+            string sSql = string.Format("select {0},{1} from {2} where {3}={4} and {8}({5})>7 and {6}={7}",
                 F_PHONE, F_SHELF, DB_TABLENAME, F_STATE, (int)ExpressState.Waiting,
-                F_PHONE, F_USERID, VALVOZOConst.LoginUser.UserID);
+                F_PHONE, F_USERID, VALVOZOConst.LoginUser.UserID, VALVOZOConst.DataBaseType.ToLower() == "mysql" ? "length" : "len");
             DataSet ds = DbAccess.ExecuteSQLForQuery(sSql);
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
@@ -392,7 +392,7 @@ namespace VelbeTia.DAO
             }
             if (iMsgState >= 0) sRemark = string.Empty;
             return DbAccess.Update(DB_TABLENAME, new string[] { F_MESSAGED, F_REMARK }, new object[] { iMsgState, sRemark },
-                                   string.Format("{0}='{1}'", F_EXPRESSNO, EscapeSql(expressNO)));
+                                   string.Format("{0}='{1}' and {2}={3}", F_EXPRESSNO, EscapeSql(expressNO), F_USERID, VALVOZOConst.LoginUser.UserID));
         }
 
         #endregion
@@ -786,8 +786,7 @@ namespace VelbeTia.DAO
                 if (sIDs.Length == 0) sIDs = idList[i];
                 else sIDs = sIDs + "," + idList[i];
 
-                idList.RemoveAt(idList.Count - 1);
-                if (i == 25 || idList.Count == 0)
+                if (i % 25 == 0)
                 {
                     iRet += DbAccess.ExecuteSQL(string.Format(sSql, sIDs));
                     sIDs = "";
@@ -880,8 +879,8 @@ namespace VelbeTia.DAO
 
             try
             {
-                string sSql = string.Format("select FetchCode from {0} where {1}={2} and FetchCode like '{3}%' and FetchCode is not null order by FetchCode DESC",
-                    DB_TABLENAME, F_USERID, user.UserID, sDay);
+                string sSql = string.Format("select FetchCode from {0} where {1}={2} and FetchCode like '{3}%' and FetchCode is not null order by {4}(FetchCode) DESC,FetchCode DESC",
+                    DB_TABLENAME, F_USERID, user.UserID, sDay, VALVOZOConst.DataBaseType.ToLower() == "mysql" ? "length" : "len");
                 object oRet = DbAccess.ExecuteSQLForScale(sSql);
                 if (oRet == null)
                 {

@@ -170,6 +170,7 @@ namespace VelbeTia.DAO
 
 				RenvaNo.VALVOZOHelper.IniXmlHelper iniFile = new RenvaNo.VALVOZOHelper.IniXmlHelper(iniPath);
 				iniFile.IniWrite("UserData", "KDADDRESS_FORMAT", newFormat);
+				User_KDAddress_Format = newFormat;
 				iniFile = null;
 			}
 			catch { return false; }

@@ -451,8 +451,7 @@ namespace VelbeTia.DAO
 			{
 				if (sonIdList.Length == 0) sonIdList = idList[i];
 				else sonIdList = sonIdList + "," + idList[i];
-				idList.RemoveAt(idList.Count - 1);
-				if (i == 25 || idList.Count == 0)
+				if (i % 25 == 0)
 				{
 					iRet += DbAccess.ExecuteSQL(string.Format(sql, sonIdList));
 					sonIdList = "";

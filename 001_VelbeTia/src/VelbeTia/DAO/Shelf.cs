@@ -14,7 +14,7 @@ namespace VelbeTia.DAO
         public const string DB_TABLENAME = "Shelf";
         public const string DB_TABLEALLIA = "货架表";
         public const string DB_SQL_CREATTABLE_ACCESS = "Create Table Shelf(ShelfID int identity(1,1) not null, " +
-                                                        "Name varchar(24) not null unique,Code varchar(24) not null,Remark varchar(100) null,UserID long,ShowOrd int)";
+                                                        "Name varchar(24) not null unique,Code varchar(24) not null,Remark varchar(100) null,UserID long,ShowOrd int,CompanyID long)";
         public const string F_SHELFID = "ShelfID";
         public const string F_NAME = "Name";
         public const string F_CODE = "Code";

@@ -64,7 +64,7 @@ namespace VelbeTia.DAO
         public string LoadShelfNameByCode(string sCode,string nullString)
         {
             if (string.IsNullOrEmpty(sCode)) return string.Empty;
-            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Code", sCode), "Name");
+            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Code", sCode.Replace("'", "''")), "Name");
             if (drs.Length==0) return nullString;
             string name = drs[0][String.Format("{0}", "Name")].ToString();
             if (string.IsNullOrEmpty(name)) return nullString;
@@ -74,7 +74,7 @@ namespace VelbeTia.DAO
         public string LoadShelfCodeByName(string sName)
         {
             if (string.IsNullOrEmpty(sName)) return string.Empty;
-            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Name", sName),"Code");
+            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Name", sName.Replace("'", "''")),"Code");
             if (drs.Length == 0) return PinYinHelper.ChineseToPinYinFirster(sName);
             string code = drs[0][String.Format("{0}", "Code")].ToString();
             if (string.IsNullOrEmpty(code)) return sName;
@@ -84,7 +84,7 @@ namespace VelbeTia.DAO
         public string LoadShelfNameByCodeNullable(string sCode)
         {
             if (string.IsNullOrEmpty(sCode)) return string.Empty;
-            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Code", sCode), "Name");
+            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Code", sCode.Replace("'", "''")), "Name");
             if (drs.Length < 1) return null;
             string name = drs[0][String.Format("{0}", "Name")].ToString();
             return name;
@@ -93,7 +93,7 @@ namespace VelbeTia.DAO
         public Shelf LoadShelfByName(string sNameValue)
         {
             if (string.IsNullOrEmpty(sNameValue)) return null;
-            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Name", sNameValue),"Name");
+            DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Name", sNameValue.Replace("'", "''")),"Name");
             if (drs.Length < 1) return null;
             return fillObjByDataRow(drs[0]);
         }

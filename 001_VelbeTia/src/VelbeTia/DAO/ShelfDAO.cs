@@ -116,7 +116,7 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         public static Shelf LoadShelfByCode(string sCode)
         {
-            string sql   = string.Format(string.Format("select * from {0} where {1}='{2}' and {3}={4}", DB_TABLENAME, F_CODE, EscapeSql(sCode),F_USERID,VALVOZOConst.LoginUser.UserID));
+            string sql   = string.Format("select * from {0} where {1}='{2}' and {3}={4}", DB_TABLENAME, F_CODE, EscapeSql(sCode),F_USERID,VALVOZOConst.LoginUser.UserID);
             DataSet ds = DbAccess.ExecuteSQLForQuery(sql);
 
             if (ds.Tables[0].Rows.Count == 0)

@@ -47,7 +47,7 @@ namespace VelbeTia.DAO
 
 
         internal const string DB_SQL_CREATTABLE_ACCESS = "Create Table UserConfig(Id long identity(1,1) not null, " +
-                                                    "UserName varchar(40) not null,Code varchar(24) not null,Label varchar(60),ConfigVal varchar(50),Descripe varchar(60) null,OnOff int)";
+                                                    "UserID long not null,Code varchar(24) not null,Label varchar(60),ConfigVal varchar(50),Descripe varchar(60) null,OnOff int)";
         public const string F_ID = "Id";
         public const string F_USERID = "UserID"; 
         public const string F_CODE = "Code";

@@ -1,6 +1,8 @@
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
+using System.Threading.Tasks;
 using MySql.Data.MySqlClient;
 
 namespace VelbeTia.DB
@@ -52,16 +54,19 @@ namespace VelbeTia.DB
         {
             MySqlConnectionStringBuilder csb = new MySqlConnectionStringBuilder(GetConnectionString());
             ProcessStartInfo psi = new ProcessStartInfo("mysqldump",
-                string.Format("-h {0} -P {1} -u {2} --password={3} {4}", csb.Server, csb.Port, csb.UserID, csb.Password, csb.Database));
+                string.Format("-h {0} -P {1} -u {2} {3}", csb.Server, csb.Port, csb.UserID, csb.Database));
+            psi.EnvironmentVariables["MYSQL_PWD"] = csb.Password; //密码不出现在命令行上
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             psi.RedirectStandardError = true;
+            psi.StandardOutputEncoding = Encoding.UTF8;
             try
             {
                 using (Process p = Process.Start(psi))
                 {
+                    Task<string> error = p.StandardError.ReadToEndAsync();
                     File.WriteAllText(sDestPath, p.StandardOutput.ReadToEnd());
-                    sRetMsg = p.StandardError.ReadToEnd();
+                    sRetMsg = error.Result;
                     p.WaitForExit();
                     return p.ExitCode == 0;
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace RenvaNo.VALVOZOHelper
 {
@@ -72,7 +73,7 @@ namespace RenvaNo.VALVOZOHelper
             string escaped = value.Replace("'", "''");
             if (op == SQLOperator.Contains) return " like '%" + escaped + "%'";
             string sign = op == SQLOperator.GreaterOrEqual ? ">=" : op == SQLOperator.LessOrEqual ? "<=" : "=";
-            if (type == FieldType.NUMBER) return sign + value;
+            if (type == FieldType.NUMBER) return sign + decimal.Parse(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
             if (type == FieldType.String) return sign + "'" + escaped + "'";
             string date = System.DateTime.Parse(value).ToString("yyyy-MM-dd HH:mm:ss");
             switch ((dbType ?? string.Empty).ToLower())
