@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
 using RenvaNo.VALVOZOHelper;
 using VelbeTia.DAO;
+using VelbeTia.DB;
 using Xunit;
 
 namespace VelbeTia.Tests
@@ -22,6 +24,17 @@ namespace VelbeTia.Tests
             Assert.Equal("1", person.CountReceive);
             Assert.NotEqual("", person.RecentTime);
             Assert.Equal(new List<string> { "李雷$13900001111" }, LocalPersonCache.getInstance().searchByPhone("1111"));
+        }
+
+        [Fact]
+        public void DatabaseBackupKeepsChineseText()
+        {
+            TestDb.Reset();
+            string group, msg, file = Path.GetTempFileName();
+            LocalPersonDAO.EnterPerson("李雷", "13900001111", out group);
+            Assert.True(new MySqlDbFactory().BackUpDataBase(file, out msg), msg);
+            Assert.Contains("'李雷'", File.ReadAllText(file));
+            File.Delete(file);
         }
 
         [Fact]
