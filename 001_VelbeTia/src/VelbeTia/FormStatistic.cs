@@ -9,7 +9,6 @@ namespace VelbeTia
     public partial class FormStatistic : Form
     {
         internal Object PreDate = null;
-        string sSQLLast = string.Empty;
 
 
         public FormStatistic()
@@ -84,7 +83,6 @@ namespace VelbeTia
                 groupDispSQl = sSQLTemplete_ALL;
             }
 
-            sSQLLast = groupDispSQl;
             data = DbAccess.ExecuteSQLForQueryNoTrans(groupDispSQl).Tables[0];
 
             //Header

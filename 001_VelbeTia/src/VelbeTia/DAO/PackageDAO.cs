@@ -45,7 +45,7 @@ namespace VelbeTia.DAO
             Dictionary<string, string> dicRet = new Dictionary<string, string>();
             string sSql = string.Format("select {0},{1} from {2} where {3}={4} and {8}({5})>7 and {6}={7}",
                 F_PHONE, F_SHELF, DB_TABLENAME, F_STATE, (int)ExpressState.Waiting,
-                F_PHONE, F_USERID, VALVOZOConst.LoginUser.UserID, VALVOZOConst.DataBaseType.ToLower() == "mysql" ? "length" : "len");
+                F_PHONE, F_USERID, VALVOZOConst.LoginUser.UserID, SqlLength());
             DataSet ds = DbAccess.ExecuteSQLForQuery(sSql);
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
@@ -545,6 +545,12 @@ namespace VelbeTia.DAO
             return sValue == null ? null : sValue.Replace("'", "''");
         }
 
+        //字符串长度函数：mysql 为 length，sqlserver 与 access 为 len
+        private static string SqlLength()
+        {
+            return VALVOZOConst.DataBaseType.ToLower() == "mysql" ? "length" : "len";
+        }
+
         #endregion 工具方法
 
         #region 界面初始化使用的方法 AutoCompleteSource
@@ -880,7 +886,7 @@ namespace VelbeTia.DAO
             try
             {
                 string sSql = string.Format("select FetchCode from {0} where {1}={2} and FetchCode like '{3}%' and FetchCode is not null order by {4}(FetchCode) DESC,FetchCode DESC",
-                    DB_TABLENAME, F_USERID, user.UserID, sDay, VALVOZOConst.DataBaseType.ToLower() == "mysql" ? "length" : "len");
+                    DB_TABLENAME, F_USERID, user.UserID, sDay, SqlLength());
                 object oRet = DbAccess.ExecuteSQLForScale(sSql);
                 if (oRet == null)
                 {
