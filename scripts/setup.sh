@@ -2,7 +2,7 @@
 # 数据目录在检出目录下被忽略的 .run/ 中；端口 DB_PORT，库名 DB_NAME；会员网站替身端口 SITE_PORT
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 RUN="$ROOT/.run"
-SCHEMA="$ROOT/001_VelbeTia/db/schema.sql"
+SCHEMA="$ROOT/VelbeTia/db/schema.sql"
 
 install_deps() {
   local need="" p

@@ -18,8 +18,8 @@ stop_x() { [ -n "$X_PID" ] && kill "$X_PID" 2>/dev/null && wait "$X_PID" 2>/dev/
 trap 'stop_x; stop_site; stop_db' EXIT
 
 cd "$ROOT"
-dotnet build 001_VelbeTia/VelbeTia.csproj -nologo -v q || exit 1
-BIN="$ROOT/001_VelbeTia/bin/Debug/net48"
+dotnet build VelbeTia/VelbeTia.csproj -nologo -v q || exit 1
+BIN="$ROOT/VelbeTia/bin/Debug/net48"
 # 程序的连接串指向本次启动的数据库
 [ -f "$BIN/VelbeTia.exe.config" ] && sed -i -E "s/Port=[0-9]+;Database=[^;]+;/Port=$DB_PORT;Database=$DB_NAME;/" "$BIN/VelbeTia.exe.config"
 
