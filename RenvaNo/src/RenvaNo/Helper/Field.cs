@@ -40,9 +40,9 @@ namespace RenvaNo.Helper
             set;
         }
 
-        public int CompareTo(Field bField)
+        public int CompareTo(Field other)
         {
-            return this.ShowOrder.CompareTo(bField.ShowOrder);
+            return this.ShowOrder.CompareTo(other.ShowOrder);
         }
     }
 }

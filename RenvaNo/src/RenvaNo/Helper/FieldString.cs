@@ -18,23 +18,23 @@ namespace RenvaNo.Helper
 
         public override string buildFilterSQL(string tableName, Field f, SQLEnum.SQLOperator op, object filterVal)
         {
-            string s = string.Empty;
+            string format = string.Empty;
             switch (op)
             {
                 case SQLEnum.SQLOperator.OLike:
-                    s = "{0}.{1} {2} '%{3}%'";
+                    format = "{0}.{1} {2} '%{3}%'";
                     break;
                 case SQLEnum.SQLOperator.OLikeLeft:
-                    s = "{0}.{1} {2} '{3}%'";
+                    format = "{0}.{1} {2} '{3}%'";
                     break;
                 case SQLEnum.SQLOperator.OLikeRight:
-                    s = "{0}.{1} {2} '%{3}'";
+                    format = "{0}.{1} {2} '%{3}'";
                     break;
                 default:
-                    s = "{0}.{1} {2} '{3}'";
+                    format = "{0}.{1} {2} '{3}'";
                     break;
             }
-            return string.Format(s, tableName, f.Name, SQLEnum.TranslateOp(op), filterVal.ToString().Trim().Replace("'", "''"));
+            return string.Format(format, tableName, f.Name, SQLEnum.TranslateOp(op), filterVal.ToString().Trim().Replace("'", "''"));
         }
     }
 }

@@ -28,41 +28,41 @@ namespace RenvaNo.Helper
 
         public static string TranslateOp(SQLOperator uOperator)
         {
-            string a = "";
+            string sOp = "";
             switch (uOperator)
             {
                 case SQLOperator.OEqual:
-                    a = "=";
+                    sOp = "=";
                     break;
                 case SQLOperator.ONotEqual:
-                    a = "<>";
+                    sOp = "<>";
                     break;
                 case SQLOperator.OUpper:
-                    a = ">";
+                    sOp = ">";
                     break;
                 case SQLOperator.OLower:
-                    a = "<";
+                    sOp = "<";
                     break;
                 case SQLOperator.OUpAndEqual:
-                    a = ">=";
+                    sOp = ">=";
                     break;
                 case SQLOperator.OLowAndEqual:
-                    a = "<=";
+                    sOp = "<=";
                     break;
                 case SQLOperator.OLike:
-                    a = "like";
+                    sOp = "like";
                     break;
                 case SQLOperator.OLikeLeft:
-                    a = "like";
+                    sOp = "like";
                     break;
                 case SQLOperator.OLikeRight:
-                    a = "like";
+                    sOp = "like";
                     break;
                 default:
-                    a = "=";
+                    sOp = "=";
                     break;
             }
-            return a;
+            return sOp;
         }
     }
 }
