@@ -18,7 +18,6 @@ namespace RenvaNo.Helper
 
         public string Build()
         {
-            string sSQL = string.Empty;
             string sSelect = string.Empty, sFrom = string.Empty, sWhere = string.Empty, sFilterGroup = string.Empty;
             string sRelation, sFromWhere;
 
@@ -84,7 +83,7 @@ namespace RenvaNo.Helper
             if (!string.IsNullOrWhiteSpace(sFromWhere))
                 sFromWhere = " where " + sFromWhere;
 
-            sSQL = "select " + sSelect + " from " + sFrom + sFromWhere;
+            string sSQL = "select " + sSelect + " from " + sFrom + sFromWhere;
             System.Console.WriteLine("SQLSearchBuild:" + sSQL);
 
             return sSQL;
