@@ -15,7 +15,7 @@ namespace VelbeTia.DAO
         public static string DB_TABLENAME = "Package";
         public static string DB_TABLEALLIA = "包裹表";
 
-        #region textBoxQueryText_TextChanged
+        #region 包裹查询
 
         public static DataSet SearchBySQL(string sSQL)
         {
@@ -36,7 +36,7 @@ namespace VelbeTia.DAO
             return ds != null && ds.Tables[0].Rows.Count > 0;
         }
 
-        #endregion textBoxQueryText_TextChanged
+        #endregion 包裹查询
 
         #region 语音播报模块
 
