@@ -30,8 +30,7 @@ namespace VelbeTia.DAO
             {
                 throw new Exception("查询缺少用户参数.");
             }
-            DataSet ds = null;
-            ds = DbAccess.ExecuteSQLForQuery(string.Format("select 1 from {0} where {1}='{2}' and {3}={4}", DB_TABLENAME,
+            DataSet ds = DbAccess.ExecuteSQLForQuery(string.Format("select 1 from {0} where {1}='{2}' and {3}={4}", DB_TABLENAME,
                                                            F_EXPRESSNO, EscapeSql(sExpressNo), F_COMPANYID, user.CompanyID));
             return ds != null && ds.Tables[0].Rows.Count > 0;
         }
@@ -73,15 +72,13 @@ namespace VelbeTia.DAO
                 throw new Exception("查询缺少用户参数.");
             }
 
-            DataSet ds = null;
-            ds = DbAccess.ExecuteSQLForQuery(string.Format("select * from {0} where {1}='{2}' and {3}={4}", DB_TABLENAME,
+            DataSet ds = DbAccess.ExecuteSQLForQuery(string.Format("select * from {0} where {1}='{2}' and {3}={4}", DB_TABLENAME,
                                                            F_EXPRESSNO, EscapeSql(sExpressNo), F_COMPANYID, user.CompanyID));
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 return null;
             }
-            Package package = FillBean(ds, 0);
-            return package;
+            return FillBean(ds, 0);
         }
 
         public static Package loadPackageByExpressNO(string sExpressNo, UserInfo user)
@@ -181,8 +178,7 @@ namespace VelbeTia.DAO
                 sSql = string.Format("update {0} set {1}='{2}' where {3}='{4}' and {5}={6}", DB_TABLENAME, F_SHELF, EscapeSql(sShelf),
                     F_EXPRESSNO, EscapeSql(sExpressNO), sOwnerField, lOwnerID);
             }
-            int iRet = DbAccess.ExecuteSQL(sSql);
-            return iRet;
+            return DbAccess.ExecuteSQL(sSql);
         }
 
         #endregion
@@ -333,9 +329,7 @@ namespace VelbeTia.DAO
             else
                 sWhere = string.Format(sWhere, F_USERID, user.UserID);
 
-            int iRows = DBDAO.CountTableRows(DB_TABLENAME, sWhere);
-
-            return iRows;
+            return DBDAO.CountTableRows(DB_TABLENAME, sWhere);
         }
 
         #region 串号综合查询
@@ -780,8 +774,7 @@ namespace VelbeTia.DAO
             }
 
             ReturnMsg = string.Empty;
-            string sSql = string.Empty;
-            sSql = string.Format("update {0} set {1}={2} where {3}={4} and {5}",
+            string sSql = string.Format("update {0} set {1}={2} where {3}={4} and {5}",
                 DB_TABLENAME,
                 F_USERID, DestUserId,
                 F_COMPANYID, VALVOZOConst.LoginUser.CompanyID, F_PACKAGEID);
@@ -835,16 +828,14 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         internal static bool FetchCodeExist(string sCode, UserInfo user)
         {
-            string sSql = string.Empty;
-            sSql = "select FetchCode from " + DB_TABLENAME + " where FetchCode='{0}' and {1}={2}";
+            string sSql = "select FetchCode from " + DB_TABLENAME + " where FetchCode='{0}' and {1}={2}";
             object oRet = DbAccess.ExecuteSQLForScale(string.Format(sSql, EscapeSql(sCode), F_USERID, user.UserID));
             return oRet != null;
         }
 
         internal static int FetchCodeCount(string sCode, UserInfo user)
         {
-            string sSql = string.Empty;
-            sSql = "select count(*) from " + DB_TABLENAME + " where FetchCode='{0}' and {1}={2}";
+            string sSql = "select count(*) from " + DB_TABLENAME + " where FetchCode='{0}' and {1}={2}";
             object oRet = DbAccess.ExecuteSQLForScale(string.Format(sSql, EscapeSql(sCode), F_USERID, user.UserID));
 
             return int.Parse(oRet.ToString());
@@ -858,8 +849,7 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         internal static string BuildAnFetchCodeRadom(UserInfo user)
         {
-            string sSql = string.Empty;
-            sSql = "select FetchCode from " + DB_TABLENAME + " where FetchCode='{0}' and {1}={2}";
+            string sSql = "select FetchCode from " + DB_TABLENAME + " where FetchCode='{0}' and {1}={2}";
             Random random;
             for (int i = 0; i < 50; i++)
             {
@@ -911,7 +901,6 @@ namespace VelbeTia.DAO
             string sDay = DateTime.Now.Day.ToString("00");
 
             int iTodayCount = TodayPackagerCount(user, DateTime.Now);
-            string sSql = string.Empty;
             Random random;
             for (int i = 0; i < 50; i++)
             {
@@ -974,8 +963,7 @@ namespace VelbeTia.DAO
             if (pk == null || string.IsNullOrEmpty(pk.Shelf)) return "N0000";
             string sRe = ShelfCache.getInstance().LoadShelfCodeByName(pk.Shelf);//的当天不同架子的取件码不能重复
 
-            string sSql = string.Empty;
-            sSql = string.Format("select max(FetchCode) from {0} where {1}={2} and {3}={4} and  {5}='{6}'",
+            string sSql = string.Format("select max(FetchCode) from {0} where {1}={2} and {3}={4} and  {5}='{6}'",
                                     DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.Waiting, F_SHELF, EscapeSql(pk.Shelf));
             object oRet = DbAccess.ExecuteSQLForScale(sSql);
             if (oRet == null || oRet.ToString().Length == 0)
@@ -1008,8 +996,7 @@ namespace VelbeTia.DAO
         internal static int UpdateExpressCompanyByID(string packageid, string sNewExpress)
         {
             string sSql = string.Format("UPDATE {0} set {1}='{2}' where {3}={4} and {5}={6}", DB_TABLENAME, F_EXPRESSCOMPANY, EscapeSql(sNewExpress.Trim()), F_PACKAGEID, packageid, F_COMPANYID, VALVOZOConst.LoginUser.CompanyID);
-            int iRet = DbAccess.ExecuteSQL(sSql);
-            return iRet;
+            return DbAccess.ExecuteSQL(sSql);
         }
         #endregion
     }

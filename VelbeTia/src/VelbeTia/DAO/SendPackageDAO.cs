@@ -201,8 +201,7 @@ namespace VelbeTia.DAO
 			SendPackage rst = null;
 			if (packageID > 0)
 			{
-				string sqlSelect = "";
-				sqlSelect = string.Format(" {0}={1} and {2}={3}", SendPackage.F_PACKAGEID, packageID, SendPackage.F_COMPANYID, VALVOZOConst.LoginUser.CompanyID);
+				string sqlSelect = string.Format(" {0}={1} and {2}={3}", SendPackage.F_PACKAGEID, packageID, SendPackage.F_COMPANYID, VALVOZOConst.LoginUser.CompanyID);
 				DataSet ds = DbAccess.Select(SendPackage.DB_TABLENAME, FillBeanSelectFields(), sqlSelect);
 				if (ds.Tables[0].Rows.Count > 0)
 				{
@@ -408,8 +407,7 @@ namespace VelbeTia.DAO
 				return -1;
 			}
 			ReturnMsg = string.Empty;
-			string sql = string.Empty;
-			sql = string.Format("update {0} set {1}={2} where {3}={4} and {5}", SendPackage.DB_TABLENAME,
+			string sql = string.Format("update {0} set {1}={2} where {3}={4} and {5}", SendPackage.DB_TABLENAME,
 					SendPackage.F_STATE, lDestState, SendPackage.F_COMPANYID, VALVOZOConst.LoginUser.CompanyID, SendPackage.F_EXPRESSNO);
 			sql = sql + " ='{0}'";
 			iRet += DbAccess.ExecuteSQL(string.Format(sql,escapeSql(sExpressNO)));
@@ -441,8 +439,7 @@ namespace VelbeTia.DAO
 				}
 			}
 			ReturnMsg = string.Empty;
-			string sql = string.Empty;
-			sql = string.Format("update {0} set {1}={2} where {3}={4} and {5}", SendPackage.DB_TABLENAME,
+			string sql = string.Format("update {0} set {1}={2} where {3}={4} and {5}", SendPackage.DB_TABLENAME,
 					SendPackage.F_STATE, DestState, SendPackage.F_COMPANYID, VALVOZOConst.LoginUser.CompanyID, SendPackage.F_PACKAGEID);
 			sql = sql + " in({0})";
 			#region 分批循环执行
