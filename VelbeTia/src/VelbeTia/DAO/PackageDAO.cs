@@ -265,7 +265,7 @@ namespace VelbeTia.DAO
         {
             List<string> lstSignedExpressNO = new List<string>();
             DataTable dt = DbAccess.ExecuteSQLForQuery(string.Format("select {0} from {1} where {2}={3} and {4}={5}",
-                F_EXPRESSNO, DB_TABLENAME, F_COMPANYID, VALVOZOConst.LoginUser.CompanyID, F_STATE, 1)).Tables[0];
+                F_EXPRESSNO, DB_TABLENAME, F_COMPANYID, VALVOZOConst.LoginUser.CompanyID, F_STATE, (int)ExpressState.Signed)).Tables[0];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 lstSignedExpressNO.Add(dt.Rows[i][0].ToString());
