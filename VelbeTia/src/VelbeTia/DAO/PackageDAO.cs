@@ -284,14 +284,14 @@ namespace VelbeTia.DAO
 
         internal static List<string> SearchNoSignedExpressNO()
         {
-            List<string> lstSearchBox = new List<string>();
+            List<string> lstNoSignedExpressNO = new List<string>();
             DataTable dt = DbAccess.ExecuteSQLForQueryNoTrans(string.Format("select {0} from {1} where {2}={3} and {4}<>{5}",
                 F_EXPRESSNO, DB_TABLENAME, F_COMPANYID, VALVOZOConst.LoginUser.CompanyID, F_STATE, (int)ExpressState.Signed)).Tables[0];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                lstSearchBox.Add(dt.Rows[i][0].ToString());
+                lstNoSignedExpressNO.Add(dt.Rows[i][0].ToString());
             }
-            return lstSearchBox;
+            return lstNoSignedExpressNO;
         }
 
         #endregion
@@ -707,7 +707,7 @@ namespace VelbeTia.DAO
 
         #region 包裹操作
 
-        internal static int TodayPackagerShelfCount(UserInfo user, string shelfName)
+        internal static int WaitingPackageShelfCount(UserInfo user, string shelfName)
         {
             try
             {
@@ -854,11 +854,11 @@ namespace VelbeTia.DAO
             for (int i = 0; i < 50; i++)
             {
                 random = new Random(int.Parse(DateTime.Now.ToString("HHmmssfff")) + i);
-                string val = random.Next(10000, 99999).ToString();
-                object oRet = DbAccess.ExecuteSQLForScale(string.Format(sSql, val, F_USERID, user.UserID));
+                string sCode = random.Next(10000, 99999).ToString();
+                object oRet = DbAccess.ExecuteSQLForScale(string.Format(sSql, sCode, F_USERID, user.UserID));
                 if (oRet == null)
                 {
-                    return val;
+                    return sCode;
                 }
             }
             throw new Exception("数据条目过多生成取件码失败（重复过多）！");
@@ -883,9 +883,9 @@ namespace VelbeTia.DAO
                     return sDay + "001";
                 }
                 sSql = oRet.ToString();
-                int val = int.Parse(sSql.Substring(2)) + 1;
-                if (val < 100) return sDay + val.ToString("000");
-                return sDay + val.ToString();
+                int iOrder = int.Parse(sSql.Substring(2)) + 1;
+                if (iOrder < 100) return sDay + iOrder.ToString("000");
+                return sDay + iOrder.ToString();
             }
             catch (Exception ex)
             {
@@ -905,15 +905,15 @@ namespace VelbeTia.DAO
             for (int i = 0; i < 50; i++)
             {
                 random = new Random(int.Parse(DateTime.Now.ToString("HHmmssfff")) + i * i);
-                string val = string.Empty;
-                if (iTodayCount > 900) val = sDay + random.Next(1000, 9999).ToString();
-                else val = sDay + random.Next(1, 999).ToString("000");
+                string sCode = string.Empty;
+                if (iTodayCount > 900) sCode = sDay + random.Next(1000, 9999).ToString();
+                else sCode = sDay + random.Next(1, 999).ToString("000");
 
                 object oRet = DbAccess.ExecuteSQLForScale(string.Format("select FetchCode from {0} where {1}={2} and FetchCode='{3}'",
-                    DB_TABLENAME, F_USERID, user.UserID, val));
+                    DB_TABLENAME, F_USERID, user.UserID, sCode));
                 if (oRet == null || oRet.ToString().Length == 0)
                 {
-                    return val;
+                    return sCode;
                 }
             }
             throw new Exception("数据条目过多生成取件码失败（重复过多）！");
@@ -928,28 +928,28 @@ namespace VelbeTia.DAO
         internal static string BuildAnFetchCodeShelfRandom(UserInfo user, Package pk)
         {
             if (pk == null || string.IsNullOrEmpty(pk.Shelf)) return "N0000";
-            string sRe = ShelfCache.getInstance().LoadShelfCodeByName(pk.Shelf);
+            string sShelfCode = ShelfCache.getInstance().LoadShelfCodeByName(pk.Shelf);
 
-            int iTodayCount = TodayPackagerShelfCount(user, pk.Shelf);//的当天不同架子的取件码不能重复
+            int iShelfCount = WaitingPackageShelfCount(user, pk.Shelf);//的当天不同架子的取件码不能重复
             string sSql = string.Empty;
             Random random;
-            string val = string.Empty;
+            string sCode = string.Empty;
             for (int i = 0; i < 50; i++)
             {
                 random = new Random(int.Parse(DateTime.Now.ToString("HHmmssfff")) + i * i);
-                if (iTodayCount > 500) val = sRe + random.Next(1000, 9999).ToString();
-                else val = sRe + random.Next(1, 999).ToString("000");
+                if (iShelfCount > 500) sCode = sShelfCode + random.Next(1000, 9999).ToString();
+                else sCode = sShelfCode + random.Next(1, 999).ToString("000");
 
                 sSql = string.Format("select FetchCode from {0} where {1}={2} and {3}={4} and  FetchCode='{5}'",
-                    DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.Waiting, val);
+                    DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.Waiting, sCode);
                 object oRet = DbAccess.ExecuteSQLForScale(sSql);
                 Console.WriteLine(string.Format("{0}次-oRet={1}", i, oRet));
                 if (oRet == null || oRet.ToString().Length == 0)
                 {
-                    return val;
+                    return sCode;
                 }
             }
-            return sRe + "000";
+            return sShelfCode + "000";
         }
 
 
@@ -961,19 +961,19 @@ namespace VelbeTia.DAO
         internal static string BuildAnFetchCodeShelfOrder(UserInfo user, Package pk)
         {
             if (pk == null || string.IsNullOrEmpty(pk.Shelf)) return "N0000";
-            string sRe = ShelfCache.getInstance().LoadShelfCodeByName(pk.Shelf);//的当天不同架子的取件码不能重复
+            string sShelfCode = ShelfCache.getInstance().LoadShelfCodeByName(pk.Shelf);//的当天不同架子的取件码不能重复
 
             string sSql = string.Format("select max(FetchCode) from {0} where {1}={2} and {3}={4} and  {5}='{6}'",
                                     DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.Waiting, F_SHELF, EscapeSql(pk.Shelf));
             object oRet = DbAccess.ExecuteSQLForScale(sSql);
             if (oRet == null || oRet.ToString().Length == 0)
-                return sRe + "001";
+                return sShelfCode + "001";
             else
             {
                 string sOldMax = oRet.ToString();
-                if (sOldMax.StartsWith(sRe)) //以当前架子的前缀开头
+                if (sOldMax.StartsWith(sShelfCode)) //以当前架子的前缀开头
                 {
-                    sOldMax = sOldMax.Substring(sRe.Length);
+                    sOldMax = sOldMax.Substring(sShelfCode.Length);
                     sOldMax = (long.Parse(sOldMax) + 1).ToString();
 
                     if (sOldMax.Length > 3) sOldMax = "999";
@@ -983,7 +983,7 @@ namespace VelbeTia.DAO
                 {
                     sOldMax = "001";
                 }
-                return sRe + sOldMax;
+                return sShelfCode + sOldMax;
             }
         }
         #endregion

@@ -23,12 +23,12 @@ namespace VelbeTia.DAO
             if(_cache==null)
             {
                 _cache = new PersonShelfCache();
-                _cache.initDataTable();
+                _cache.initDict();
             }
             return _cache;
         }
 
-        private void initDataTable()
+        private void initDict()
         {
             dictPersonShelf=PackageDAO.getAllPersonShelfPair();
         }

@@ -201,8 +201,8 @@ namespace VelbeTia.DAO
 			SendPackage rst = null;
 			if (packageID > 0)
 			{
-				string sqlSelect = string.Format(" {0}={1} and {2}={3}", SendPackage.F_PACKAGEID, packageID, SendPackage.F_COMPANYID, VALVOZOConst.LoginUser.CompanyID);
-				DataSet ds = DbAccess.Select(SendPackage.DB_TABLENAME, FillBeanSelectFields(), sqlSelect);
+				string sqlWhere = string.Format(" {0}={1} and {2}={3}", SendPackage.F_PACKAGEID, packageID, SendPackage.F_COMPANYID, VALVOZOConst.LoginUser.CompanyID);
+				DataSet ds = DbAccess.Select(SendPackage.DB_TABLENAME, FillBeanSelectFields(), sqlWhere);
 				if (ds.Tables[0].Rows.Count > 0)
 				{
 					rst = FillBeanFromDataSet(rst, ds);
@@ -266,13 +266,13 @@ namespace VelbeTia.DAO
 		internal static object CountAll(UserInfo loginUser)
 		{
 			if (loginUser == null) throw new Exception("会员登录信息不全!");
-			string title = " {0}={1} ";
+			string sWhere = " {0}={1} ";
 			if (loginUser.LoginLevel == UserInfo.LEVEL_MANAGE)
-				title = string.Format(" {0}={1}", SendPackage.F_COMPANYID, loginUser.CompanyID);
+				sWhere = string.Format(" {0}={1}", SendPackage.F_COMPANYID, loginUser.CompanyID);
 			else
-				title = string.Format(" {0}={1}", SendPackage.F_USERID, loginUser.UserID);
+				sWhere = string.Format(" {0}={1}", SendPackage.F_USERID, loginUser.UserID);
 
-			return VelbeTia.DB.DBDAO.CountTableRows(SendPackage.DB_TABLENAME, title);
+			return VelbeTia.DB.DBDAO.CountTableRows(SendPackage.DB_TABLENAME, sWhere);
 
 		}
 
