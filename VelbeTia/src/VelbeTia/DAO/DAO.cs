@@ -122,8 +122,7 @@ namespace VelbeTia.DAO
             {
                 return null;
             }
-            Express vExpress = fillObjByDataRow(ds.Tables[0].Rows[0]);
-            return vExpress;
+            return fillObjByDataRow(ds.Tables[0].Rows[0]);
         }
 
         internal static bool Save(Express express, out string sError)
@@ -148,8 +147,7 @@ namespace VelbeTia.DAO
 
         internal static DataTable SearchAll(long companyid=0)
         {
-            DataTable dt = DbAccess.ExecuteSQLForQuery(String.Format("select * from {0} where {1}={2}",DB_TABLENAME,F_COMPANYID,companyid)).Tables[0];
-            return dt;
+            return DbAccess.ExecuteSQLForQuery(String.Format("select * from {0} where {1}={2}",DB_TABLENAME,F_COMPANYID,companyid)).Tables[0];
         }
 
         internal static Express LoadExpressById(long id)
@@ -160,8 +158,7 @@ namespace VelbeTia.DAO
             {
                 return null;
             }
-            Express vExpress = fillObjByDataRow(ds.Tables[0].Rows[0]);
-            return vExpress;
+            return fillObjByDataRow(ds.Tables[0].Rows[0]);
         }
 
         internal static int DeleteById(string sID)

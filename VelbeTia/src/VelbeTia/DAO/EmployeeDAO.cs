@@ -28,10 +28,8 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         internal static DataTable loadUserEmployees(long companyID)
         {
-            DataTable userStaffs = 
-                DbAccess.ExecuteSQLForQuery(String.Format("select * from {0} where {1}={2}",
+            return DbAccess.ExecuteSQLForQuery(String.Format("select * from {0} where {1}={2}",
                 "PackageEmploy", "CompanyID", companyID)).Tables[0];
-            return userStaffs;
         }
 
         internal static int Update(Employee emplyee, out string sMsg)
@@ -129,7 +127,6 @@ namespace VelbeTia.DAO
         private static Employee DataRow2Object(DataRow dataRow)
         {
             Employee emplKey = new Employee();
-            String tempStr=string.Empty;
             emplKey.ID = Int64.Parse(dataRow["ID"].ToString());
             emplKey.Name = dataRow["Name"].ToString();
             emplKey.Phone = dataRow["Phone"].ToString();
@@ -141,7 +138,7 @@ namespace VelbeTia.DAO
             emplKey.Remark = dataRow["Remark"].ToString();
             emplKey.CompanyID = Int64.Parse(dataRow["CompanyID"].ToString());
             emplKey.Ident = dataRow["Ident"].ToString();
-            tempStr = dataRow["Sexy"].ToString();
+            String tempStr = dataRow["Sexy"].ToString();
             emplKey.Sexy = string.IsNullOrEmpty(tempStr) ? 2 : Int32.Parse(tempStr);
             
             return emplKey;
@@ -157,9 +154,8 @@ namespace VelbeTia.DAO
             Employee emplKey = null;
             if (!string.IsNullOrEmpty(name))
             {
-                string sqlFilter = "";
                 FilterParam fp = new FilterParam("Name", name);
-                sqlFilter = fp.JoinCondition(
+                string sqlFilter = fp.JoinCondition(
                     String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                     "sqlserver");
                DataSet ds= DbAccess.Select("PackageEmploy",new string[] {"*"},sqlFilter);
@@ -182,9 +178,8 @@ namespace VelbeTia.DAO
             Employee emplKey = null; ;
             if (!string.IsNullOrEmpty(sNO))
             {
-                string sqlFilter = "";
                 FilterParam fp = new FilterParam("EmployNO", sNO);
-                sqlFilter = fp.JoinCondition(
+                string sqlFilter = fp.JoinCondition(
                     String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                     "sqlserver");
                 DataSet ds = DbAccess.Select("PackageEmploy", new string[] { "*" }, sqlFilter);
@@ -202,9 +197,8 @@ namespace VelbeTia.DAO
             Employee emplKey = null; ;
             if (personId>0)
             {
-                string sqlFilter = "";
                 FilterParam fp = new FilterParam("ID", personId.ToString(),FilterParam.FieldType.NUMBER);
-                sqlFilter = fp.JoinCondition(
+                string sqlFilter = fp.JoinCondition(
                     String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                     "sqlserver");
                 DataSet ds = DbAccess.Select("PackageEmploy", new string[] { " * " }, sqlFilter);
@@ -258,10 +252,8 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         public static int UpdateRemark(List<string> lstIDs, string sFieldValue)
         {
-            int result = 0;
-            result = DBDAO.UpdateField(lstIDs, "PackageEmploy", "ID",
+            return DBDAO.UpdateField(lstIDs, "PackageEmploy", "ID",
                  "Remark", sFieldValue, false);
-            return result;
         }
 
 
@@ -275,10 +267,9 @@ namespace VelbeTia.DAO
             List<string> list = new List<string>();
             if (string.IsNullOrEmpty(key))
                 return list;
-            string sqlFilter = string.Empty;
             string sGet = string.Empty;
             FilterParam fp = new FilterParam(new string[]{"Name"}, key, FilterParam.FieldType.STRING, FilterParam.SQLOperator.LIKE);
-            sqlFilter = fp.JoinCondition(
+            string sqlFilter = fp.JoinCondition(
                 String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                 "sqlserver");
             DataSet ds = DbAccess.Select("PackageEmploy", new string[] { "Name","Phone" }, sqlFilter);
@@ -301,10 +292,9 @@ namespace VelbeTia.DAO
             List<string> list = new List<string>();
             if (string.IsNullOrEmpty(key))
                 return list;
-            string sqlFilter = string.Empty;
             string sGet = string.Empty;
             FilterParam fp = new FilterParam(new string[] { "Phone"}, key, FilterParam.FieldType.STRING, FilterParam.SQLOperator.LIKE);
-            sqlFilter = fp.JoinCondition(
+            string sqlFilter = fp.JoinCondition(
                 String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                 "sqlserver");
             DataSet ds = DbAccess.Select("PackageEmploy", new string[] { "Name","Phone" }, sqlFilter);
@@ -370,9 +360,8 @@ namespace VelbeTia.DAO
 
         internal static string BuildEmployNO(string role)
         {
-            string roleCode = "5";
             int num = -1;
-            roleCode = EmployeeDAO.getRoleHeadNum(role);
+            string roleCode = EmployeeDAO.getRoleHeadNum(role);
             object obj = DbAccess.ExecuteSQLForScale(
                 String.Format("select max({0}) from {1} where {2} like '{3}%' and {4}={5}",
                     "EmployNO", "PackageEmploy", "EmployNO", roleCode, "CompanyID",VALVOZOConst.LoginUser.CompanyID));

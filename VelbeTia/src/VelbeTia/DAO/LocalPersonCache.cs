@@ -77,9 +77,8 @@ namespace VelbeTia.DAO
 
 			List<string> rst = new List<string>();
 			if (_cachetable == null || _cachetable.Rows.Count == 0) return rst;
-			DataRow[] drs = null;
 			string sSafeKey = escapeFilterValue(sKey);
-			drs = _cachetable.Select(string.Format(" {0}='{1}' or {2} like '%{3}%'", LocalPerson.F_PINYINCODE, sSafeKey, LocalPerson.F_PERSONNAME, escapeLikeValue(sKey)), LocalPerson.F_PERSONNAME);
+			DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}' or {2} like '%{3}%'", LocalPerson.F_PINYINCODE, sSafeKey, LocalPerson.F_PERSONNAME, escapeLikeValue(sKey)), LocalPerson.F_PERSONNAME);
 
 			foreach (DataRow dr in drs)
 			{
@@ -99,8 +98,7 @@ namespace VelbeTia.DAO
 		{
 			LocalPerson rst = null;
 			if (_cachetable == null || _cachetable.Rows.Count == 0) return rst;
-			DataRow[] drs = null;
-			drs = _cachetable.Select(string.Format(" {0}='{1}' and {2}='{3}' ", LocalPerson.F_PERSONNAME, escapeFilterValue(Name), LocalPerson.F_PHONE, escapeFilterValue(Phone)));
+			DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}' and {2}='{3}' ", LocalPerson.F_PERSONNAME, escapeFilterValue(Name), LocalPerson.F_PHONE, escapeFilterValue(Phone)));
 			if (drs.Length != 0)
 			{
 				rst = LocalPersonDAO.DataRow2Obj(drs[0]);

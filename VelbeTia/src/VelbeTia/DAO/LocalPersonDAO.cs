@@ -146,9 +146,8 @@ namespace VelbeTia.DAO
             LocalPerson lPerson = null;
             if (personId > 0)
             {
-                string whereStr = "";
                 FilterParam whereCode = new FilterParam(F_PERSONID,personId.ToString(),FilterParam.FieldType.FTPointValue,FilterParam.SQLOperator.SOEqual,"or");
-                whereStr = whereCode.JoinCondition("","sqlserver");
+                string whereStr = whereCode.JoinCondition("","sqlserver");
                 DataSet ds = DbAccess.Select(DB_TABLENAME,
                     new string[] { F_PERSONID, F_PERSONNAME, F_PHONE, F_PINYINCODE, F_QQ, F_WANG, F_COMPANY, F_ADDRESS, F_REMARK, F_USERID, F_COMPANYID ,F_GROUP , F_RECENTTIME, F_COUNTALL },
                     whereStr);
@@ -281,10 +280,9 @@ namespace VelbeTia.DAO
             List<string> results = new List<string>();
             if (String.IsNullOrEmpty(key))
                 return results;//返回空集
-            string whereStr = string.Empty;
             string res = string.Empty;
             FilterParam params1 = new FilterParam(new string[] { F_PERSONNAME, F_PINYINCODE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
-            whereStr = params1.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
+            string whereStr = params1.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
             DataSet ds = DbAccess.Select(DB_TABLENAME,
                 new string[] { F_PERSONNAME, F_PHONE },
                 whereStr);
@@ -301,10 +299,9 @@ namespace VelbeTia.DAO
             List<string> results = new List<string>();
             if (String.IsNullOrEmpty(key))
                 return results;//返回空集
-            string whereStr = string.Empty;
             string res = string.Empty;
             FilterParam params1 = new FilterParam(new string[] { F_PHONE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
-            whereStr = params1.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
+            string whereStr = params1.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
             DataSet ds = DbAccess.Select(DB_TABLENAME,
                 new string[] { F_PERSONNAME, F_PHONE },
                 whereStr);

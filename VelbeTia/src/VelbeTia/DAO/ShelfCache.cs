@@ -86,8 +86,7 @@ namespace VelbeTia.DAO
             if (string.IsNullOrEmpty(sCode)) return string.Empty;
             DataRow[] drs = _cachetable.Select(string.Format(" {0}='{1}'  ", "Code", sCode.Replace("'", "''")), "Name");
             if (drs.Length < 1) return null;
-            string name = drs[0][String.Format("{0}", "Name")].ToString();
-            return name;
+            return drs[0][String.Format("{0}", "Name")].ToString();
         }
 
         public Shelf LoadShelfByName(string sNameValue)

@@ -171,7 +171,7 @@ namespace VelbeTia.DAO
 
         internal static Shelf LoadShelfById(long id)
         {
-            string sql = string.Format(string.Format("select * from {0} where {1}={2}", DB_TABLENAME, F_SHELFID, id));
+            string sql = string.Format("select * from {0} where {1}={2}", DB_TABLENAME, F_SHELFID, id);
             DataSet ds = DbAccess.ExecuteSQLForQuery(sql);
 
             if (ds.Tables[0].Rows.Count == 0)
