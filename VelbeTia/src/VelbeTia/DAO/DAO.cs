@@ -186,14 +186,14 @@ namespace VelbeTia.DAO
         internal static Express fillObjByDataRow(DataRow dr, Express express=null)
         {
             if (express == null) express = new Express();
-            long tempID = -1;
+            long companyID = -1;
             express.ExpressID = Int32.Parse(dr[F_EXPRESSID].ToString());
             express.Name = dr[F_NAME].ToString();
             express.SiteUrl = dr[F_SITEURL].ToString();
             express.SearchUrl = dr[F_SEARCHURL].ToString();
             express.NumRule = dr[F_NUMRULE].ToString();
-            Int64.TryParse(dr[F_COMPANYID].ToString(), out tempID);
-            express.CompanyID = tempID;
+            Int64.TryParse(dr[F_COMPANYID].ToString(), out companyID);
+            express.CompanyID = companyID;
             express.ShowOrd= Int32.Parse(dr[F_SHOWORD].ToString());
             return express;
         }

@@ -126,22 +126,22 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         private static Employee DataRow2Object(DataRow dataRow)
         {
-            Employee emplKey = new Employee();
-            emplKey.ID = Int64.Parse(dataRow["ID"].ToString());
-            emplKey.Name = dataRow["Name"].ToString();
-            emplKey.Phone = dataRow["Phone"].ToString();
-            emplKey.EmployNO = dataRow["EmployNO"].ToString();
-            emplKey.Password = dataRow["Password"].ToString();
-            emplKey.Department = dataRow["Department"].ToString();
-            emplKey.Role = dataRow["Role"].ToString();
-            emplKey.Address = dataRow["Address"].ToString();
-            emplKey.Remark = dataRow["Remark"].ToString();
-            emplKey.CompanyID = Int64.Parse(dataRow["CompanyID"].ToString());
-            emplKey.Ident = dataRow["Ident"].ToString();
+            Employee employee = new Employee();
+            employee.ID = Int64.Parse(dataRow["ID"].ToString());
+            employee.Name = dataRow["Name"].ToString();
+            employee.Phone = dataRow["Phone"].ToString();
+            employee.EmployNO = dataRow["EmployNO"].ToString();
+            employee.Password = dataRow["Password"].ToString();
+            employee.Department = dataRow["Department"].ToString();
+            employee.Role = dataRow["Role"].ToString();
+            employee.Address = dataRow["Address"].ToString();
+            employee.Remark = dataRow["Remark"].ToString();
+            employee.CompanyID = Int64.Parse(dataRow["CompanyID"].ToString());
+            employee.Ident = dataRow["Ident"].ToString();
             String tempStr = dataRow["Sexy"].ToString();
-            emplKey.Sexy = string.IsNullOrEmpty(tempStr) ? 2 : Int32.Parse(tempStr);
+            employee.Sexy = string.IsNullOrEmpty(tempStr) ? 2 : Int32.Parse(tempStr);
             
-            return emplKey;
+            return employee;
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         internal static Employee loadByEmployName(string name)
         {
-            Employee emplKey = null;
+            Employee employee = null;
             if (!string.IsNullOrEmpty(name))
             {
                 FilterParam fp = new FilterParam("Name", name);
@@ -161,11 +161,11 @@ namespace VelbeTia.DAO
                DataSet ds= DbAccess.Select("PackageEmploy",new string[] {"*"},sqlFilter);
                if (ds.Tables[0].Rows.Count > 0)
                {
-                   emplKey = DataRow2Object(ds.Tables[0].Rows[0]);
+                   employee = DataRow2Object(ds.Tables[0].Rows[0]);
                }
                ds = null;
             }
-            return emplKey;
+            return employee;
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace VelbeTia.DAO
         /// <returns></returns>
         internal static Employee loadByEmployNO(string sNO)
         {
-            Employee emplKey = null; ;
+            Employee employee = null;
             if (!string.IsNullOrEmpty(sNO))
             {
                 FilterParam fp = new FilterParam("EmployNO", sNO);
@@ -185,16 +185,16 @@ namespace VelbeTia.DAO
                 DataSet ds = DbAccess.Select("PackageEmploy", new string[] { "*" }, sqlFilter);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    emplKey = DataRow2Object(ds.Tables[0].Rows[0]);
+                    employee = DataRow2Object(ds.Tables[0].Rows[0]);
                 }
                 ds = null;
             }
-            return emplKey;
+            return employee;
         }
 
         internal static Employee loadByPersonID(long personId)
         {
-            Employee emplKey = null; ;
+            Employee employee = null;
             if (personId>0)
             {
                 FilterParam fp = new FilterParam("ID", personId.ToString(),FilterParam.FieldType.NUMBER);
@@ -204,11 +204,11 @@ namespace VelbeTia.DAO
                 DataSet ds = DbAccess.Select("PackageEmploy", new string[] { " * " }, sqlFilter);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    emplKey = DataRow2Object(ds.Tables[0].Rows[0]);
+                    employee = DataRow2Object(ds.Tables[0].Rows[0]);
                 }
                 ds = null;
             }
-            return emplKey;
+            return employee;
         }
 
 
@@ -262,7 +262,7 @@ namespace VelbeTia.DAO
         /// </summary>
         /// <param name="key"></param>
         /// <returns></returns>
-        public static List<string> SearchByReceiverKey(string key)
+        public static List<string> SearchByNameKey(string key)
         {
             List<string> list = new List<string>();
             if (string.IsNullOrEmpty(key))

@@ -217,7 +217,7 @@ namespace VelbeTia.DAO
         }
 
 
-        internal static int DeleteByPackageID(string sId)
+        internal static int DeleteByPersonID(string sId)
         {
             if (sId.Trim().Length == 0)
                 return 0;
@@ -281,8 +281,8 @@ namespace VelbeTia.DAO
             if (String.IsNullOrEmpty(key))
                 return results;//返回空集
             string res = string.Empty;
-            FilterParam params1 = new FilterParam(new string[] { F_PERSONNAME, F_PINYINCODE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
-            string whereStr = params1.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
+            FilterParam fp = new FilterParam(new string[] { F_PERSONNAME, F_PINYINCODE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
+            string whereStr = fp.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
             DataSet ds = DbAccess.Select(DB_TABLENAME,
                 new string[] { F_PERSONNAME, F_PHONE },
                 whereStr);
@@ -300,8 +300,8 @@ namespace VelbeTia.DAO
             if (String.IsNullOrEmpty(key))
                 return results;//返回空集
             string res = string.Empty;
-            FilterParam params1 = new FilterParam(new string[] { F_PHONE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
-            string whereStr = params1.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
+            FilterParam fp = new FilterParam(new string[] { F_PHONE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
+            string whereStr = fp.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
             DataSet ds = DbAccess.Select(DB_TABLENAME,
                 new string[] { F_PERSONNAME, F_PHONE },
                 whereStr);

@@ -161,14 +161,14 @@ namespace VelbeTia.DAO
         private Shelf fillObjByDataRow(DataRow dr, Shelf shelf=null)
         {
             if (shelf == null) shelf = new Shelf();
-            long tempID = -1;
+            long companyID = -1;
             shelf.ShelfID = Int32.Parse(dr["ShelfID"].ToString());
             shelf.Name = dr["Name"].ToString();
             shelf.Code = dr["Code"].ToString();
             shelf.Remark = dr["Remark"].ToString();
             shelf.UserID = Int64.Parse(dr["UserID"].ToString());
-            Int64.TryParse(dr["CompanyID"].ToString(), out tempID);
-            shelf.CompanyID = tempID;
+            Int64.TryParse(dr["CompanyID"].ToString(), out companyID);
+            shelf.CompanyID = companyID;
             shelf.ShowOrd = Int32.Parse(dr["ShowOrd"].ToString());
             return shelf;
         }

@@ -194,10 +194,10 @@ namespace VelbeTia.DAO
             }
         }
 
-        internal static int DeleteById(string v)
+        internal static int DeleteById(string sID)
         {
            long id;
-           if (!long.TryParse(v, out id))
+           if (!long.TryParse(sID, out id))
                return 0;
            return  DbAccess.ExecuteSQL(string.Format("delete from {0} where {1}={2} ", DB_TABLENAME, F_SHELFID, id));
         }

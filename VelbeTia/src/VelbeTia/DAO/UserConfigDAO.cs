@@ -105,12 +105,12 @@ namespace VelbeTia.DAO
         /// <summary>
         /// 依ID删除 谨慎调用
         /// </summary>
-        /// <param name="v"></param>
+        /// <param name="sID"></param>
         /// <returns></returns>
-        internal static int DeleteById(string v)
+        internal static int DeleteById(string sID)
         {
             long id;
-            if (!long.TryParse(v, out id))
+            if (!long.TryParse(sID, out id))
                 return 0;
             string sql = string.Format("delete from {0} where {1}={2}", DB_TABLENAME, F_ID, id);
             return DbAccess.ExecuteSQL(sql);
