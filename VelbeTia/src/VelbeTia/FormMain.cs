@@ -16,7 +16,7 @@ namespace VelbeTia
         //记录授权
         private long LoginClock = 0;
 
-        #region  改
+        #region 子窗体
         //入仓
         public static FormPackageEnter FmEnterPackage = null;
         //历史代收已签收包裹管理
@@ -313,7 +313,7 @@ namespace VelbeTia
         }
         #endregion
 
-        #region "톔数"
+        #region "函数"
         private void tsmEnterStorage_Click(object sender, EventArgs e)
         {
         }
