@@ -559,8 +559,7 @@ namespace VelbeTia
 
         private void tsmPrices_Click(object sender, EventArgs e)
         {
-            string strDesp = null;
-            strDesp = "《ixdanor网络版》软件实行月费年费制,软件功能定制和升级均免费：\n" + "\n";
+            string strDesp = "《ixdanor网络版》软件实行月费年费制,软件功能定制和升级均免费：\n" + "\n";
             strDesp += "    1.收费取决于数据量，门槛使用费40元每月，400元每年；\n" + "\n";
             strDesp += "    2.平均日包裹量100单以上次月月费上浮（综合成本约=1分钱/包裹）；\n" + "\n";
             strDesp += "    3.短信收费可根据需要充值，会员3.5~4.5分/条（单次多充更优惠）；\n" + "\n";
