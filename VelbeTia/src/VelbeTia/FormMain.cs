@@ -140,17 +140,17 @@ namespace VelbeTia
                 timerSys60Sec.Start();
                 timerBackup1H.Start();
                 //加载配置
-                UserConfig objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTEROUT_SPEAKVOICE) ?
+                UserConfig objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTEROUT_SPEAKVOICE) ?
                                                 VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTEROUT_SPEAKVOICE] : null;
-                VALVOZOConst.IsSpeakVoice = objSpeakVoice == null || objSpeakVoice.OnOff == 1; //默认开启语音提示
+                VALVOZOConst.IsSpeakVoice = objConfig == null || objConfig.OnOff == 1; //默认开启语音提示
 
-                objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_PRINTLABEL) ?
+                objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_PRINTLABEL) ?
                                               VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTER_PRINTLABEL] : null;
-                VALVOZOConst.IsPrintBiaoQian = objSpeakVoice == null ? false : objSpeakVoice.OnOff == 1;
+                VALVOZOConst.IsPrintBiaoQian = objConfig == null ? false : objConfig.OnOff == 1;
 
-                objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_OLDPACKAGE_DAYS) ?
+                objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_OLDPACKAGE_DAYS) ?
                                               VALVOZOConst.DictUserConfig[UserConfig.CODE_OLDPACKAGE_DAYS] : null;
-                if (objSpeakVoice == null)
+                if (objConfig == null)
                 {
                     if (MessageBox.Show("超过特定天数自动整理包裹为历史包裹功能未开启，是否自动开启？", "新功能设置提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -163,40 +163,40 @@ namespace VelbeTia
                 }
                 else
                 {
-                    if (String.IsNullOrEmpty(objSpeakVoice.ConfigVal) || objSpeakVoice.OnOff!=1)
+                    if (String.IsNullOrEmpty(objConfig.ConfigVal) || objConfig.OnOff!=1)
                         VALVOZOConst.iOldPackageDays = -1;
                     else
-                        VALVOZOConst.iOldPackageDays = int.Parse(objSpeakVoice.ConfigVal);
+                        VALVOZOConst.iOldPackageDays = int.Parse(objConfig.ConfigVal);
                 }
 
-                objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_MAXIMUNFEE) ?
+                objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_MAXIMUNFEE) ?
                                               VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTER_MAXIMUNFEE] : null;
-                if (objSpeakVoice!=null)
+                if (objConfig!=null)
                 {
-                    if(!Decimal.TryParse(objSpeakVoice.ConfigVal, out VALVOZOConst.Package_MaxFee))
+                    if(!Decimal.TryParse(objConfig.ConfigVal, out VALVOZOConst.Package_MaxFee))
                         VALVOZOConst.Package_MaxFee = 300;
                 }
 
-                objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_DEFAULTFEE) ?
+                objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_DEFAULTFEE) ?
                                               VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTER_DEFAULTFEE] : null;
-                if (objSpeakVoice != null)
+                if (objConfig != null)
                 {
-                    Decimal.TryParse(objSpeakVoice.ConfigVal, out VALVOZOConst.Package_DefaultFee);
+                    Decimal.TryParse(objConfig.ConfigVal, out VALVOZOConst.Package_DefaultFee);
                 }
 
-                objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_DEFAULTEXPRESS) ?
+                objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_ENTER_DEFAULTEXPRESS) ?
                                               VALVOZOConst.DictUserConfig[UserConfig.CODE_ENTER_DEFAULTEXPRESS] : null;
-                if (objSpeakVoice != null)
+                if (objConfig != null)
                 {
-                    VALVOZOConst.Package_DefaultCompany = String.IsNullOrEmpty(objSpeakVoice.ConfigVal) ? "" : objSpeakVoice.ConfigVal;
+                    VALVOZOConst.Package_DefaultCompany = String.IsNullOrEmpty(objConfig.ConfigVal) ? "" : objConfig.ConfigVal;
                 }
 
-                objSpeakVoice = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_FETCHCODE_BUILDRULE) ?
+                objConfig = VALVOZOConst.DictUserConfig.ContainsKey(UserConfig.CODE_FETCHCODE_BUILDRULE) ?
                                               VALVOZOConst.DictUserConfig[UserConfig.CODE_FETCHCODE_BUILDRULE] : null;
                 VALVOZOConst.FetchCodeRule = UserConfig.FETCHCODERULE_TODAYRANDOM;
-                if (objSpeakVoice != null)
+                if (objConfig != null)
                 {
-                    VALVOZOConst.FetchCodeRule = objSpeakVoice.ConfigVal;
+                    VALVOZOConst.FetchCodeRule = objConfig.ConfigVal;
                 }
 
                 string[] vs = VALVOZOConst.RemarksUssally;
@@ -632,14 +632,14 @@ namespace VelbeTia
             }            
             IniXmlHelper ihelper = new IniXmlHelper(fileini);            
             string sourcestr = StringHelper.Array2String(VALVOZOConst.RemarksUssally);
-            string companynames = FormInputBox.ShowInputBox("设置常用的备注下拉列表", "请输入常用的备注（多个以逗号分割）：", sourcestr);
-            if (companynames == null || companynames == "") return;
-            companynames = companynames.Replace("，", ",");
-            ihelper.IniWrite("UserData", "DicRemarks", companynames);
-            if (companynames == ihelper.IniReadValue("UserData", "DicRemarks", ""))
+            string remarks = FormInputBox.ShowInputBox("设置常用的备注下拉列表", "请输入常用的备注（多个以逗号分割）：", sourcestr);
+            if (remarks == null || remarks == "") return;
+            remarks = remarks.Replace("，", ",");
+            ihelper.IniWrite("UserData", "DicRemarks", remarks);
+            if (remarks == ihelper.IniReadValue("UserData", "DicRemarks", ""))
             {
                 MessageBox.Show("常用备注列表修改成功了！");
-                VALVOZOConst.RemarksUssally = companynames.Split(new char[] { ',' });
+                VALVOZOConst.RemarksUssally = remarks.Split(new char[] { ',' });
             }
         }
 
