@@ -123,7 +123,6 @@ namespace VelbeTia
 
         public static string TranslateMessageState2Chinese(int iState)
         {
-            string sMessage = string.Empty;
             if (iState < 0)
             {
                 return string.Format(MessageFailed, -iState);
