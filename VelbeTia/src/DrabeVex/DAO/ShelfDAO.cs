@@ -142,10 +142,10 @@ namespace DrabeVex.DAO
             return shelf;
         }
 
-        internal static int DeleteById(string v)
+        internal static int DeleteById(string sID)
         {
             int id;
-            if (!int.TryParse(v, out id))
+            if (!int.TryParse(sID, out id))
             {
                 return 0;
             }

@@ -60,10 +60,10 @@ namespace DrabeVex.DAO
             return false;
         }
 
-        internal static int DeleteById(string v)
+        internal static int DeleteById(string sID)
         {
             long id;
-            if (!long.TryParse(v, out id))
+            if (!long.TryParse(sID, out id))
                 return 0;
             return DbService.DbAccess.ExecuteSQL(string.Format("delete from {0} where {1}={2}", DB_TABLENAME,F_ID,id));
         }
