@@ -63,8 +63,8 @@ namespace VelbeTia
 
                     if (dateTimeFrom.Checked)
                     {
-                        string val1 = dateTimeFrom.Value.ToString("yyyy-MM-dd");
-                        FilterParam paramFrom = new FilterParam(dateSign, val1,
+                        string start = dateTimeFrom.Value.ToString("yyyy-MM-dd");
+                        FilterParam paramFrom = new FilterParam(dateSign, start,
                             FilterParam.FieldType.DateTimeType,
                             FilterParam.SQLOperator.GreaterOrEqualValue, "or");
                         condition = paramFrom.JoinCondition(condition, VALVOZOConst.DataBaseType);
@@ -282,9 +282,9 @@ namespace VelbeTia
             ExcelHelper.setDotColumnName(new string[] { "物流单号", "收货电话", "取件码" });
             ExcelHelper.setHiddenColumnList(lstDontCareFields);
 
-            bool myExport = !lstDontCareFields.Contains("$序列");//用户选中的不含序列我就不要序列
+            bool withSerial = !lstDontCareFields.Contains("$序列");//用户选中的不含序列我就不要序列
 
-            ExcelHelper.Export2Excel(dataGridView1, "代收包裹", myExport, false);
+            ExcelHelper.Export2Excel(dataGridView1, "代收包裹", withSerial, false);
         }
 
         private void mSetRemark_Click(object sender, EventArgs e)
