@@ -45,12 +45,12 @@ namespace VelbeTia
 
             string sMsg;
             string sState = SendPackage.TranslateExpressState("已揽收").ToString();
-            int r = SendPackageDAO.Set2StateByExpressNO(sExpressNO, sState, out sMsg);
-            if (r < 0)
+            int rowEffect = SendPackageDAO.Set2StateByExpressNO(sExpressNO, sState, out sMsg);
+            if (rowEffect < 0)
             {
                 this.listBox1.Items.Insert(0, string.Format("揽收失败-单号{0}:{1}", sExpressNO, sMsg));
             }
-            else if (r == 0)
+            else if (rowEffect == 0)
             {
                 this.listBox1.Items.Insert(0, string.Format("揽收失败-单号{0}不存在", sExpressNO));
             }

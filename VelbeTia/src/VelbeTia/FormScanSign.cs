@@ -108,8 +108,8 @@ namespace VelbeTia
                     package.CompanyID = VALVOZOConst.LoginUser.CompanyID;
                     package.UserID = VALVOZOConst.LoginUser.UserID;
 
-                    int r = PackageDAO.Update(package);
-                    if (r>0)
+                    int rowEffect = PackageDAO.Update(package);
+                    if (rowEffect>0)
                     {
                         this.listBox1.Items.Insert(0, string.Format("自动入仓成功-单号:{0},并自动设置为【已签收】！", package.ExpressNO));
                         SpeakVoiceHelper.SpeakVoice("TXT_SIGN_NOTEXIST_AUTOENTER");
@@ -148,8 +148,8 @@ namespace VelbeTia
                 {
                     //改签收状态
 
-                    int r = PackageDAO.UpdateSignedByExpressNO(this.txtExpressNO.Text, Package.ExpressState.Signed,signTime);
-                    if (r == 1)
+                    int rowEffect = PackageDAO.UpdateSignedByExpressNO(this.txtExpressNO.Text, Package.ExpressState.Signed,signTime);
+                    if (rowEffect == 1)
                     {
                         this.tsslMessage.Text = string.Format("快递包裹签收成功！（单号：{0}）", this.txtExpressNO.Text);
 
@@ -329,22 +329,22 @@ namespace VelbeTia
 
                 long[] arrayKeys = DicImageFileName.Keys.ToArray<long>();
 
-                string eMsg;//图片正确解析的单号
+                string sExpressNO;//图片正确解析的单号
                 int scanCount = 0;
                 string sTimeStamp = null;
                 for (int i = DicImageFileName.Keys.Count - 1; i > -1; i--)
                 {
-                    if (IFExpressSigned(DicImageFileName[arrayKeys[i]], out eMsg))
+                    if (IFExpressSigned(DicImageFileName[arrayKeys[i]], out sExpressNO))
                         continue;
                     else//已过滤掉签收过的单号图片[如果没签收过]
                     {
-                        if (string.IsNullOrEmpty(eMsg))
+                        if (string.IsNullOrEmpty(sExpressNO))
                             continue;
                         else
                         {
 
-                            listBox1.Items.Insert(0, "高拍仪扫描到1条未签收包裹:" + eMsg);
-                            txtExpressNO.Text = eMsg;
+                            listBox1.Items.Insert(0, "高拍仪扫描到1条未签收包裹:" + sExpressNO);
+                            txtExpressNO.Text = sExpressNO;
                             sTimeStamp = arrayKeys[i].ToString();
                             sTimeStamp = string.Format("{0}-{1}-{2} {3}:{4}:{5}",
                                 sTimeStamp.Substring(0, 4), sTimeStamp.Substring(4, 2), sTimeStamp.Substring(6, 2),
