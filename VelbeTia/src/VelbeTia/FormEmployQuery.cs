@@ -45,14 +45,14 @@ namespace VelbeTia
             cbColumnVal.BackColor = string.IsNullOrWhiteSpace(cbColumnVal.Text) ? Color.White : Color.Yellow;
             filterKey.BackColor = string.IsNullOrWhiteSpace(filterKey.Text) ? Color.White : Color.Yellow;
 
-            string sqlPack = string.Format("{0}={1}", "CompanyID", VALVOZOConst.LoginUser.CompanyID);
+            string conditions = string.Format("{0}={1}", "CompanyID", VALVOZOConst.LoginUser.CompanyID);
 
             string filterKeyText = filterKey.Text.Trim();
             if (filterKeyText != "")
             {
                 string[] fieldArr = new string[] { "Name", "Phone", "EmployNO" };
                 RenvaNo.VALVOZOHelper.FilterParam f = new RenvaNo.VALVOZOHelper.FilterParam(fieldArr, filterKeyText, RenvaNo.VALVOZOHelper.FilterParam.FieldType.STR, RenvaNo.VALVOZOHelper.FilterParam.SQLOperator.Contains, "or");
-                sqlPack = f.JoinCondition(sqlPack, "sqlserver");
+                conditions = f.JoinCondition(conditions, "sqlserver");
             }
 
             filterKeyText = cbColumnVal.Text.Trim();
@@ -92,7 +92,7 @@ namespace VelbeTia
                         f = new RenvaNo.VALVOZOHelper.FilterParam(dbName, filterKeyText,
                             RenvaNo.VALVOZOHelper.FilterParam.FieldType.STR,
                             RenvaNo.VALVOZOHelper.FilterParam.SQLOperator.Contains, "or");
-                    sqlPack = f.JoinCondition(sqlPack, "sqlserver");
+                    conditions = f.JoinCondition(conditions, "sqlserver");
                 }
                 else
                 {
@@ -100,13 +100,13 @@ namespace VelbeTia
                 }
             }
 
-            string sqlnok = string.Empty;
-            if (sqlPack != "")
-                sqlnok = string.Format("select * from {0} where {1} ", "PackageEmploy", sqlPack);
+            string strSql = string.Empty;
+            if (conditions != "")
+                strSql = string.Format("select * from {0} where {1} ", "PackageEmploy", conditions);
             else
-                sqlnok = string.Format("select * from {0} ", "PackageEmploy");
+                strSql = string.Format("select * from {0} ", "PackageEmploy");
 
-            System.Data.DataSet ds = DB.DbAccess.ExecuteSQLForQueryNoTrans(sqlnok);
+            System.Data.DataSet ds = DB.DbAccess.ExecuteSQLForQueryNoTrans(strSql);
             dataGridView1.AutoGenerateColumns = true;
             dataGridView1.DataSource = ds;
             dataGridView1.DataMember = ds.Tables[0].TableName; ;
@@ -127,7 +127,7 @@ namespace VelbeTia
             }
             else
             {
-                tsslMessage.Text = "查询结束!" + sqlnok;
+                tsslMessage.Text = "查询结束!" + strSql;
             }
 
             VALVOZOConst.LoadUserGridViewConfig(this.Name, dataGridView1);
@@ -181,7 +181,7 @@ namespace VelbeTia
                     return;
 
                 string id = string.Empty;
-                int rown = 0;
+                int num = 0;
                 for (int i = 0; i < lstIDs.Count; i++)
                 {
                     id = lstIDs[i].ToString();
@@ -189,12 +189,12 @@ namespace VelbeTia
                     if (!long.TryParse(id, out idValue))
                         continue;
                     cmd.CommandText = string.Format("delete from {0} where {1}={2} and {3}={4}", "PackageEmploy", "ID", idValue, "CompanyID", VALVOZOConst.LoginUser.CompanyID);
-                    rown = cmd.ExecuteNonQuery();
-                    if (rown > 0)//-1表示没有删除
+                    num = cmd.ExecuteNonQuery();
+                    if (num > 0)//-1表示没有删除
                     {
-                        deleteCount += rown;
+                        deleteCount += num;
                     }
-                    if (rown >= 0)
+                    if (num >= 0)
                         DAO.EmployeeCache.getInstance().deleteCache(id);
                 }
                 MessageBox.Show(string.Format("{0}条记录删除成功了！", deleteCount), "删除");
@@ -345,8 +345,8 @@ namespace VelbeTia
             }
 
             string id = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
-            int rown = DB.DBDAO.UpdateField(new List<string>() { id }, "PackageEmploy", "ID", "Phone", newHandset, false);
-            MessageBox.Show(string.Format("{0}条记录设置成功！", rown), "设置");
+            int num = DB.DBDAO.UpdateField(new List<string>() { id }, "PackageEmploy", "ID", "Phone", newHandset, false);
+            MessageBox.Show(string.Format("{0}条记录设置成功！", num), "设置");
 
             SeachByFilterAction();
         }
@@ -370,8 +370,8 @@ namespace VelbeTia
             }
 
             string id = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
-            int rown = DB.DBDAO.UpdateField(new List<string>() { id }, "PackageEmploy", "ID", "Name", newPerson, false);
-            MessageBox.Show(string.Format("{0}条记录设置成功！", rown), "设置");
+            int num = DB.DBDAO.UpdateField(new List<string>() { id }, "PackageEmploy", "ID", "Name", newPerson, false);
+            MessageBox.Show(string.Format("{0}条记录设置成功！", num), "设置");
 
             SeachByFilterAction();
         }

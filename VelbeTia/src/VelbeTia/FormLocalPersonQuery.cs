@@ -380,8 +380,8 @@ namespace VelbeTia
             if (phone == newPhone || string.IsNullOrEmpty(newPhone)) return;
 
             string pname = this.dataGridView1.SelectedRows[0].Cells["PersonName"].Value.ToString();
-            LocalPerson pp = LocalPersonDAO.loadByPersonNameAndPhone(pname, newPhone);
-            if (pp != null)
+            LocalPerson exist = LocalPersonDAO.loadByPersonNameAndPhone(pname, newPhone);
+            if (exist != null)
             {
                 MessageBox.Show(string.Format("收货人（{0}-{1}）已经存在！不能存在两条收货人和电话一样的记录！", pname, newPhone));
                 return;
@@ -402,11 +402,11 @@ namespace VelbeTia
             string newPName = FormInputBox.ShowInputBox("设置收货人", "请输入要设置的新收货人：", personName);
             if (personName == newPName || string.IsNullOrEmpty(newPName)) return;
 
-            string pname = this.dataGridView1.SelectedRows[0].Cells["Phone"].Value.ToString();
-            LocalPerson pp = LocalPersonDAO.loadByPersonNameAndPhone(newPName, pname);
-            if (pp != null)
+            string phone = this.dataGridView1.SelectedRows[0].Cells["Phone"].Value.ToString();
+            LocalPerson exist = LocalPersonDAO.loadByPersonNameAndPhone(newPName, phone);
+            if (exist != null)
             {
-                MessageBox.Show(string.Format("收货人（{0}-{1}）已经存在！不能存在两条收货人和电话一样的记录！", newPName, pname));
+                MessageBox.Show(string.Format("收货人（{0}-{1}）已经存在！不能存在两条收货人和电话一样的记录！", newPName, phone));
                 return;
             }
 
