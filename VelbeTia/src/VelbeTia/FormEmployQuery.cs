@@ -109,7 +109,7 @@ namespace VelbeTia
             System.Data.DataSet ds = DB.DbAccess.ExecuteSQLForQueryNoTrans(strSql);
             dataGridView1.AutoGenerateColumns = true;
             dataGridView1.DataSource = ds;
-            dataGridView1.DataMember = ds.Tables[0].TableName; ;
+            dataGridView1.DataMember = ds.Tables[0].TableName;
 
             string colHeadText = string.Empty;
             dataGridView1.Columns["CompanyID"].Visible = false;

@@ -77,9 +77,7 @@ namespace VelbeTia
 
             filterKey.BackColor = string.IsNullOrWhiteSpace(filterKey.Text) ? Color.White : Color.Yellow;
             string conditions =string.Format( "{0}={1}","UserID",VALVOZOConst.LoginUser.UserID);
-            string keyword = "";
-
-            keyword = filterKey.Text.Trim();
+            string keyword = filterKey.Text.Trim();
 
             if (keyword != "")
             {
