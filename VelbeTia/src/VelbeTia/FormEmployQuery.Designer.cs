@@ -30,7 +30,7 @@ namespace VelbeTia
         {
             this.components = new System.ComponentModel.Container();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btAddLocalPerson = new System.Windows.Forms.Button();
+            this.btAddEmploy = new System.Windows.Forms.Button();
             this.label4 = new System.Windows.Forms.Label();
             this.btALL = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
@@ -74,7 +74,7 @@ namespace VelbeTia
             // panel1
             // 
             this.panel1.BackColor = System.Drawing.Color.Transparent;
-            this.panel1.Controls.Add(this.btAddLocalPerson);
+            this.panel1.Controls.Add(this.btAddEmploy);
             this.panel1.Controls.Add(this.btALL);
             this.panel1.Controls.Add(this.label3);
             this.panel1.Controls.Add(this.panelAdv);
@@ -89,19 +89,19 @@ namespace VelbeTia
             this.panel1.Size = new System.Drawing.Size(923, 97);
             this.panel1.TabIndex = 0;
             // 
-            // btAddLocalPerson
+            // btAddEmploy
             // 
-            this.btAddLocalPerson.BackColor = System.Drawing.SystemColors.MenuHighlight;
-            this.btAddLocalPerson.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btAddLocalPerson.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btAddLocalPerson.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.btAddLocalPerson.Location = new System.Drawing.Point(24, 62);
-            this.btAddLocalPerson.Name = "btAddLocalPerson";
-            this.btAddLocalPerson.Size = new System.Drawing.Size(54, 24);
-            this.btAddLocalPerson.TabIndex = 20;
-            this.btAddLocalPerson.Text = "+添加";
-            this.btAddLocalPerson.UseVisualStyleBackColor = false;
-            this.btAddLocalPerson.Click += new System.EventHandler(this.btAddLocalPerson_Click);
+            this.btAddEmploy.BackColor = System.Drawing.SystemColors.MenuHighlight;
+            this.btAddEmploy.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btAddEmploy.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btAddEmploy.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.btAddEmploy.Location = new System.Drawing.Point(24, 62);
+            this.btAddEmploy.Name = "btAddEmploy";
+            this.btAddEmploy.Size = new System.Drawing.Size(54, 24);
+            this.btAddEmploy.TabIndex = 20;
+            this.btAddEmploy.Text = "+添加";
+            this.btAddEmploy.UseVisualStyleBackColor = false;
+            this.btAddEmploy.Click += new System.EventHandler(this.btAddEmploy_Click);
             // 
             // label4
             // 
@@ -423,9 +423,9 @@ namespace VelbeTia
             this.Name = "FormEmployQuery";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "小红帽服务平台-员工管理";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormLocalPersonQuery_FormClosing);
-            this.Load += new System.EventHandler(this.FormLocalPersonQuery_Load);
-            this.Shown += new System.EventHandler(this.FormLocalPersonQuery_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormEmployQuery_FormClosing);
+            this.Load += new System.EventHandler(this.FormEmployQuery_Load);
+            this.Shown += new System.EventHandler(this.FormEmployQuery_Shown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panelAdv.ResumeLayout(false);
@@ -474,7 +474,7 @@ namespace VelbeTia
         private System.Windows.Forms.ToolStripMenuItem mInsertPerson;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem mSaveColWidthAndOrd;
-        private System.Windows.Forms.Button btAddLocalPerson;
+        private System.Windows.Forms.Button btAddEmploy;
         
     }
 }

@@ -147,7 +147,7 @@ namespace VelbeTia
         /// <summary>
         /// 窗体显示之后，初始化窗体
         /// </summary>
-        private void FormLocalPersonQuery_Shown(object sender, EventArgs e)
+        private void FormEmployQuery_Shown(object sender, EventArgs e)
         {
             filterKey.ResetText();
             SeachByFilterAction();
@@ -165,7 +165,7 @@ namespace VelbeTia
         }
 
         /// <summary>
-        /// 根据打包ID列表来从数据库中删除
+        /// 根据员工ID列表来从数据库中删除
         /// </summary>
         /// <param name="lstIDs"></param>
         private void deleteByIDList(List<string> lstIDs)
@@ -462,7 +462,7 @@ namespace VelbeTia
         /// 在子窗口操作时，设置缓存过期，用户重新搜索时，重新获取
         /// 不能保证用户的本窗口的数据操作，及时的让响应的调用者获取（使用者可能需要重新搜索）
         /// </summary>
-        private void FormLocalPersonQuery_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormEmployQuery_FormClosing(object sender, FormClosingEventArgs e)
         {
             VALVOZOConst.SaveUserFormConfig(this);
 
@@ -480,7 +480,7 @@ namespace VelbeTia
         /// <summary>
         /// 初始化窗口
         /// </summary>
-        private void FormLocalPersonQuery_Load(object sender, EventArgs e)
+        private void FormEmployQuery_Load(object sender, EventArgs e)
         {
             VALVOZOConst.LoadUserFormConfig(this);
         }
@@ -519,9 +519,9 @@ namespace VelbeTia
         }
 
         /// <summary>
-        /// 添加收件人按钮
+        /// 添加员工按钮
         /// </summary>
-        private void btAddLocalPerson_Click(object sender, EventArgs e)
+        private void btAddEmploy_Click(object sender, EventArgs e)
         {
             mInsertPerson_Click(null, null);
         }
