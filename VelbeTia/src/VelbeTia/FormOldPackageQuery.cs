@@ -59,8 +59,8 @@ namespace VelbeTia
 
                     if (dateTimeFrom.Checked)
                     {
-                        string val1 = dateTimeFrom.Value.ToString("yyyy-MM-dd");
-                        RenvaNo.VALVOZOHelper.FilterParam paramFrom = new FilterParam(dateSign, val1,
+                        string start = dateTimeFrom.Value.ToString("yyyy-MM-dd");
+                        RenvaNo.VALVOZOHelper.FilterParam paramFrom = new FilterParam(dateSign, start,
                             FilterParam.FieldType.DateTimeType,
                             FilterParam.SQLOperator.GreaterOrEqualValue, "or");
                         condition = paramFrom.JoinCondition(condition, VALVOZOConst.DataBaseType);
@@ -268,9 +268,9 @@ namespace VelbeTia
             ExcelHelper.setDotColumnName(new string[] { "物流单号", "手机号","收货电话"});
             ExcelHelper.setHiddenColumnList(lstDontCareFields);
 
-            bool myExport = !lstDontCareFields.Contains("$序列");//用户选中的不含序列我就不要序列
+            bool withSerial = !lstDontCareFields.Contains("$序列");//用户选中的不含序列我就不要序列
 
-            ExcelHelper.Export2Excel(dataGridView1,"历史包裹", myExport, VALVOZOConst.LoginUser.UserName == "siteadmin");
+            ExcelHelper.Export2Excel(dataGridView1,"历史包裹", withSerial, VALVOZOConst.LoginUser.UserName == "siteadmin");
         }
 
         private void mSetRemark_Click(object sender, EventArgs e)
