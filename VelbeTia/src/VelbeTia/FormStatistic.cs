@@ -18,11 +18,11 @@ namespace VelbeTia
 
         private void btReStatictic_Click(object sender, EventArgs e)
         {
-            string sLabel = "EnterDate";
+            string sDateField = "EnterDate";
             string lblName = "入仓日期";
             if (radioButton2.Checked)
             {
-                sLabel = "SignTime";
+                sDateField = "SignTime";
                 lblName = "签收日期";
             }
             string sDate1 = dateTimePicker1.Value.ToString("yyyy-MM-dd");
@@ -34,7 +34,7 @@ namespace VelbeTia
             string titleAmount = "代收费";
             string fieldName = "";
 
-            string sCompanyWhere = string.Format(" CompanyID={0} and {1}>'{2}' and {3}<'{4}' ", VALVOZOConst.LoginUser.CompanyID, sLabel, sDate1, sLabel, sDate2);
+            string sCompanyWhere = string.Format(" CompanyID={0} and {1}>'{2}' and {3}<'{4}' ", VALVOZOConst.LoginUser.CompanyID, sDateField, sDate1, sDateField, sDate2);
             string sSQLTemplete_ALL = string.Format("SELECT '小计[当前]',Count(*) as quantity,sum(cast(FeeSum as decimal(10,2))) as Amount FROM Package where {0} union ", sCompanyWhere)
                                                 + string.Format("SELECT '小计[历史]',Count(*) as quantity,sum(cast(FeeSum as decimal(10,2))) as Amount FROM OldPackage where {0} ", sCompanyWhere); ;
 
