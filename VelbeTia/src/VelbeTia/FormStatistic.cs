@@ -57,7 +57,6 @@ namespace VelbeTia
             string tmpAmount = string.Empty;
             string groupDispName = "";
             string groupDispSQl = null;
-            DataTable data = null;
             if (rdoOperator.Checked)
             {
                 groupDispName = "入库员";
@@ -83,7 +82,7 @@ namespace VelbeTia
                 groupDispSQl = sSQLTemplete_ALL;
             }
 
-            data = DbAccess.ExecuteSQLForQueryNoTrans(groupDispSQl).Tables[0];
+            DataTable data = DbAccess.ExecuteSQLForQueryNoTrans(groupDispSQl).Tables[0];
 
             //Header
             titleItem = groupDispName == "不分组" ? "【总计】" : string.Format("【{0}】", groupDispName);
