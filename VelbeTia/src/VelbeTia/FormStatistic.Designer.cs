@@ -138,7 +138,7 @@ namespace VelbeTia
             this.btYestody.TabIndex = 7;
             this.btYestody.Text = "昨天";
             this.btYestody.UseVisualStyleBackColor = false;
-            this.btYestody.Click += new System.EventHandler(this.btTomorrow_Click);
+            this.btYestody.Click += new System.EventHandler(this.btYestody_Click);
             // 
             // dateTimePicker1
             // 

@@ -176,7 +176,7 @@ namespace VelbeTia
             btReStatictic_Click(null, null);
         }
 
-        private void btTomorrow_Click(object sender, EventArgs e)
+        private void btYestody_Click(object sender, EventArgs e)
         {
             dateTimePicker2.Value = DateTime.Now;
             dateTimePicker1.Value = dateTimePicker2.Value.AddDays(-1);
