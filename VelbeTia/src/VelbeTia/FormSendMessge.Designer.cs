@@ -318,7 +318,7 @@ namespace VelbeTia
         /// <summary>
         /// 初始化短信列表的列
         /// </summary>
-        private void loadNeedMessage(string v="")
+        private void loadNeedMessage(string id="")
         {
             listVievMsg.Clear();
             listVievMsg.Columns.Add("包裹ID", 60, HorizontalAlignment.Center);
