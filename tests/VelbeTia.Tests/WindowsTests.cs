@@ -150,7 +150,7 @@ namespace VelbeTia.Tests
                 Assert.Equal(new[] { "合计", "5", "100002.99" }, ReportLine(f, "合计"));
 
                 TestUi.Get<RadioButton>(f, "rdoNoGroup").Checked = true;
-                TestUi.Call(f, "btTomorrow_Click", null, E);
+                TestUi.Call(f, "btYestody_Click", null, E);
                 Assert.Equal(new[] { "小计[当前]", "1", "9.00" }, ReportLine(f, "小计[当前]"));
                 Assert.Equal(new[] { "小计[历史]", "0", "0" }, ReportLine(f, "小计[历史]"));
 
