@@ -40,12 +40,12 @@ namespace VelbeTia.Tests
         [Fact]
         public void FilterParamJoinsQuotedComparisonsToTheCondition()
         {
-            FilterParam key = new FilterParam(new[] { "ExpressNO", "", "Phone" }, "O'1", FilterParam.FieldType.StringType, FilterParam.SQLOperator.Contains, "or");
+            FilterParam key = new FilterParam(new[] { "ExpressNO", "", "Phone" }, "O'1", FilterParam.FieldType.String, FilterParam.SQLOperator.Contains, "or");
             Assert.Equal("UserID=1 and (ExpressNO like '%O''1%' or Phone like '%O''1%')", key.JoinCondition("UserID=1", "sqlserver"));
 
             FilterParam from = new FilterParam("EnterDate", "2026-12-01", FilterParam.FieldType.DateTime, FilterParam.SQLOperator.GreaterOrEqual, "or");
             Assert.Equal("(EnterDate>='2026-12-01 00:00:00')", from.JoinCondition("", "mysql"));
-            Assert.Equal("(ID=7)", new FilterParam("ID", "7", FilterParam.FieldType.NUMBER).JoinCondition(null, "mysql"));
+            Assert.Equal("(ID=7)", new FilterParam("ID", "7", FilterParam.FieldType.Number).JoinCondition(null, "mysql"));
         }
 
         [Fact]

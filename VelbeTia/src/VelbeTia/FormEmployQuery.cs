@@ -51,7 +51,7 @@ namespace VelbeTia
             if (filterKeyText != "")
             {
                 string[] fieldArr = new string[] { "Name", "Phone", "EmployNO" };
-                RenvaNo.VALVOZOHelper.FilterParam f = new RenvaNo.VALVOZOHelper.FilterParam(fieldArr, filterKeyText, RenvaNo.VALVOZOHelper.FilterParam.FieldType.STR, RenvaNo.VALVOZOHelper.FilterParam.SQLOperator.Contains, "or");
+                RenvaNo.VALVOZOHelper.FilterParam f = new RenvaNo.VALVOZOHelper.FilterParam(fieldArr, filterKeyText, RenvaNo.VALVOZOHelper.FilterParam.FieldType.String, RenvaNo.VALVOZOHelper.FilterParam.SQLOperator.Contains, "or");
                 conditions = f.JoinCondition(conditions, "sqlserver");
             }
 
@@ -86,11 +86,11 @@ namespace VelbeTia
                     RenvaNo.VALVOZOHelper.FilterParam f;
                     if (cbOperator.Text == "等于")
                         f = new RenvaNo.VALVOZOHelper.FilterParam(dbName, filterKeyText,
-                            RenvaNo.VALVOZOHelper.FilterParam.FieldType.STR,
+                            RenvaNo.VALVOZOHelper.FilterParam.FieldType.String,
                             RenvaNo.VALVOZOHelper.FilterParam.SQLOperator.Equal, "or");
                     else
                         f = new RenvaNo.VALVOZOHelper.FilterParam(dbName, filterKeyText,
-                            RenvaNo.VALVOZOHelper.FilterParam.FieldType.STR,
+                            RenvaNo.VALVOZOHelper.FilterParam.FieldType.String,
                             RenvaNo.VALVOZOHelper.FilterParam.SQLOperator.Contains, "or");
                     conditions = f.JoinCondition(conditions, "sqlserver");
                 }

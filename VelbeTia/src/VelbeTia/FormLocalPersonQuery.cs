@@ -89,7 +89,7 @@ namespace VelbeTia
                    
                                  };
 
-                FilterParam filter = new FilterParam(names, keyword, FilterParam.FieldType.Chars, FilterParam.SQLOperator.包含, "or");
+                FilterParam filter = new FilterParam(names, keyword, FilterParam.FieldType.String, FilterParam.SQLOperator.Contains, "or");
                 conditions = filter.JoinCondition(conditions, "sqlserver");
 
             }
@@ -120,9 +120,9 @@ namespace VelbeTia
 
                     FilterParam filter;
                     if (cbOperator.Text == "等于")
-                        filter = new FilterParam(colname, keyword, FilterParam.FieldType.Chars, FilterParam.SQLOperator.等于, "or");
+                        filter = new FilterParam(colname, keyword, FilterParam.FieldType.String, FilterParam.SQLOperator.Equal, "or");
                     else
-                        filter = new FilterParam(colname, keyword, FilterParam.FieldType.Chars, FilterParam.SQLOperator.包含, "or");
+                        filter = new FilterParam(colname, keyword, FilterParam.FieldType.String, FilterParam.SQLOperator.Contains, "or");
 
                     conditions = filter.JoinCondition(conditions, "sqlserver");
                 }

@@ -61,8 +61,8 @@ namespace VelbeTia
                     {
                         string start = dateTimeFrom.Value.ToString("yyyy-MM-dd");
                         RenvaNo.VALVOZOHelper.FilterParam paramFrom = new FilterParam(dateSign, start,
-                            FilterParam.FieldType.DateTimeType,
-                            FilterParam.SQLOperator.GreaterOrEqualValue, "or");
+                            FilterParam.FieldType.DateTime,
+                            FilterParam.SQLOperator.GreaterOrEqual, "or");
                         condition = paramFrom.JoinCondition(condition, VALVOZOConst.DataBaseType);
                     }
 
@@ -70,8 +70,8 @@ namespace VelbeTia
                     {
                         string end = dateTimeEnd.Value.AddDays(1).ToString("yyyy-MM-dd");
                         RenvaNo.VALVOZOHelper.FilterParam paramTo = new FilterParam(dateSign, end,
-                            FilterParam.FieldType.DateTimeType,
-                            FilterParam.SQLOperator.LessOrEqualValue, "or");
+                            FilterParam.FieldType.DateTime,
+                            FilterParam.SQLOperator.LessOrEqual, "or");
 
                         condition = paramTo.JoinCondition(condition, VALVOZOConst.DataBaseType);
                     }
@@ -85,8 +85,8 @@ namespace VelbeTia
                 if (fVal != "")
                 {
                     RenvaNo.VALVOZOHelper.FilterParam paramCom = new FilterParam("ExpressCompany", fVal,
-                        FilterParam.FieldType.StringType,
-                        FilterParam.SQLOperator.EqualsValue, "or");
+                        FilterParam.FieldType.String,
+                        FilterParam.SQLOperator.Equal, "or");
                     condition = paramCom.JoinCondition(condition, "sqlserver");
                 }
 
@@ -116,7 +116,7 @@ namespace VelbeTia
                     if (fVal.Length == 5) fieldsArr[4] = "FetchCode";//只限5位长度才查找取件码
 
                     RenvaNo.VALVOZOHelper.FilterParam paramKey = new FilterParam(fieldsArr, fVal,
-                        FilterParam.FieldType.StringType,
+                        FilterParam.FieldType.String,
                         FilterParam.SQLOperator.Contains, "or");
 
                     condition = paramKey.JoinCondition(condition, "sqlserver");

@@ -65,8 +65,8 @@ namespace VelbeTia
                     {
                         string start = dateTimeFrom.Value.ToString("yyyy-MM-dd");
                         FilterParam paramFrom = new FilterParam(dateSign, start,
-                            FilterParam.FieldType.DateTimeType,
-                            FilterParam.SQLOperator.GreaterOrEqualValue, "or");
+                            FilterParam.FieldType.DateTime,
+                            FilterParam.SQLOperator.GreaterOrEqual, "or");
                         condition = paramFrom.JoinCondition(condition, VALVOZOConst.DataBaseType);
                     }
 
@@ -74,8 +74,8 @@ namespace VelbeTia
                     {
                         string end = dateTimeEnd.Value.AddDays(1).ToString("yyyy-MM-dd");
                         FilterParam paramTo = new FilterParam(dateSign, end,
-                            FilterParam.FieldType.DateTimeType,
-                            FilterParam.SQLOperator.LessOrEqualValue, "or");
+                            FilterParam.FieldType.DateTime,
+                            FilterParam.SQLOperator.LessOrEqual, "or");
 
                         condition = paramTo.JoinCondition(condition, VALVOZOConst.DataBaseType);
                     }
@@ -88,8 +88,8 @@ namespace VelbeTia
                 if (iState > -1)
                 {
                     FilterParam paramState = new FilterParam("State", iState.ToString(),
-                        FilterParam.FieldType.NUMBER,
-                        FilterParam.SQLOperator.EqualsValue, "or");
+                        FilterParam.FieldType.Number,
+                        FilterParam.SQLOperator.Equal, "or");
                     condition = paramState.JoinCondition(condition, VALVOZOConst.DataBaseType);
                 }
 
@@ -98,8 +98,8 @@ namespace VelbeTia
                 if (fVal != "")
                 {
                     FilterParam paramShelf = new FilterParam("Shelf", fVal,
-                        FilterParam.FieldType.StringType,
-                        FilterParam.SQLOperator.EqualsValue, "or");
+                        FilterParam.FieldType.String,
+                        FilterParam.SQLOperator.Equal, "or");
                     condition = paramShelf.JoinCondition(condition, VALVOZOConst.DataBaseType);
                 }
 
@@ -109,8 +109,8 @@ namespace VelbeTia
                 if (fVal != "")
                 {
                     FilterParam paramCom = new FilterParam("ExpressCompany", fVal,
-                        FilterParam.FieldType.StringType,
-                        FilterParam.SQLOperator.EqualsValue, "or");
+                        FilterParam.FieldType.String,
+                        FilterParam.SQLOperator.Equal, "or");
                     condition = paramCom.JoinCondition(condition, VALVOZOConst.DataBaseType);
                 }
 
@@ -139,7 +139,7 @@ namespace VelbeTia
                     if (fVal.Length == 5) fieldsArr[4] = "FetchCode";//只限5位长度才查找取件码
 
                     FilterParam paramKey = new FilterParam(fieldsArr, fVal,
-                        FilterParam.FieldType.StringType,
+                        FilterParam.FieldType.String,
                         FilterParam.SQLOperator.Contains, "or");
 
                     condition = paramKey.JoinCondition(condition, VALVOZOConst.DataBaseType);

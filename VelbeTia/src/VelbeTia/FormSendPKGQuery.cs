@@ -60,7 +60,7 @@ namespace VelbeTia
                 if (fVal.Length > 0 && fVal.IndexOf("不限") < 0)
                 {
                     FilterParam paramCom = new FilterParam(SendPackage.F_EXPRESS, fVal,
-                        FilterParam.FieldType.StringType, FilterParam.SQLOperator.EqualsValue, "or");
+                        FilterParam.FieldType.String, FilterParam.SQLOperator.Equal, "or");
                     condition = paramCom.JoinCondition(condition, VALVOZOConst.DataBaseType);
                 }
 
@@ -69,7 +69,7 @@ namespace VelbeTia
                 if (iState > -1)
                 {
                     FilterParam paramState = new FilterParam(SendPackage.F_STATE, iState.ToString(),
-                        FilterParam.FieldType.NUMBER, FilterParam.SQLOperator.EqualsValue, "or");
+                        FilterParam.FieldType.Number, FilterParam.SQLOperator.Equal, "or");
                     condition = paramState.JoinCondition(condition, VALVOZOConst.DataBaseType);
                 }
 
@@ -79,7 +79,7 @@ namespace VelbeTia
                 {
                     string[] fieldsArr = new string[] { SendPackage.F_EXPRESSNO, SendPackage.F_RECEIVER, SendPackage.F_PINYINCODE, SendPackage.F_PHONE };
                     FilterParam paramKey = new FilterParam(fieldsArr, fVal,
-                        FilterParam.FieldType.StringType, FilterParam.SQLOperator.Contains, "or");
+                        FilterParam.FieldType.String, FilterParam.SQLOperator.Contains, "or");
                     condition = paramKey.JoinCondition(condition, VALVOZOConst.DataBaseType);
                 }
 

@@ -71,8 +71,7 @@ namespace VelbeTia
         /// </summary>
         public enum ExpressState
         {
-            NoSigned = 0, Signed = 1, Excepted = 2,
-            Waiting = NoSigned, MessageSended = Excepted
+            NoSigned = 0, Signed = 1, Excepted = 2
         }
 
         /// <summary>

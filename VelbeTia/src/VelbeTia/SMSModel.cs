@@ -223,7 +223,7 @@ namespace VelbeTia
             iMsgFailed = 0;
             int iAllNeedSMSPkgCount = 0;
             String searchSql = String.Format("select sum(1) from {0} where {1} in({2},{3}) and {4}={5} ",
-               PackageDAO.DB_TABLENAME, "State", (int)Package.ExpressState.Waiting, (int)Package.ExpressState.MessageSended, "UserID", VALVOZOConst.LoginUser.UserID);
+               PackageDAO.DB_TABLENAME, "State", (int)Package.ExpressState.NoSigned, (int)Package.ExpressState.Excepted, "UserID", VALVOZOConst.LoginUser.UserID);
             searchSql += " and Phone=@Phone ";
 
             //统计发送的短信的包裹数

@@ -10,24 +10,19 @@ namespace RenvaNo.VALVOZOHelper
     public class FilterParam
     {
         /// <summary>
-        /// 字段值类型（同义名称指向同一个值）
+        /// 字段值类型
         /// </summary>
         public enum FieldType
         {
-            String, STRING = String, STR = String, StringType = String, FTStringValue = String, Chars = String,
-            DateTime, DateTimeType = DateTime,
-            NUMBER, FTPointValue = NUMBER
+            String, DateTime, Number
         }
 
         /// <summary>
-        /// 比较运算符（同义名称指向同一个值）
+        /// 比较运算符
         /// </summary>
         public enum SQLOperator
         {
-            Equal, EqualsValue = Equal, SOEqual = Equal, 等于 = Equal,
-            Contains, LIKE = Contains, SOLike = Contains, 包含 = Contains,
-            GreaterOrEqual, GreaterOrEqualValue = GreaterOrEqual,
-            LessOrEqual, LessOrEqualValue = LessOrEqual
+            Equal, Contains, GreaterOrEqual, LessOrEqual
         }
 
         private readonly string[] fields;
@@ -73,7 +68,7 @@ namespace RenvaNo.VALVOZOHelper
             string escaped = value.Replace("'", "''");
             if (op == SQLOperator.Contains) return " like '%" + escaped + "%'";
             string sign = op == SQLOperator.GreaterOrEqual ? ">=" : op == SQLOperator.LessOrEqual ? "<=" : "=";
-            if (type == FieldType.NUMBER) return sign + decimal.Parse(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            if (type == FieldType.Number) return sign + decimal.Parse(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
             if (type == FieldType.String) return sign + "'" + escaped + "'";
             string date = System.DateTime.Parse(value).ToString("yyyy-MM-dd HH:mm:ss");
             switch ((dbType ?? string.Empty).ToLower())

@@ -197,7 +197,7 @@ namespace VelbeTia.DAO
             Employee employee = null;
             if (personId>0)
             {
-                FilterParam fp = new FilterParam("ID", personId.ToString(),FilterParam.FieldType.NUMBER);
+                FilterParam fp = new FilterParam("ID", personId.ToString(),FilterParam.FieldType.Number);
                 string sqlFilter = fp.JoinCondition(
                     String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                     "sqlserver");
@@ -268,7 +268,7 @@ namespace VelbeTia.DAO
             if (string.IsNullOrEmpty(key))
                 return list;
             string sGet = string.Empty;
-            FilterParam fp = new FilterParam(new string[]{"Name"}, key, FilterParam.FieldType.STRING, FilterParam.SQLOperator.LIKE);
+            FilterParam fp = new FilterParam(new string[]{"Name"}, key, FilterParam.FieldType.String, FilterParam.SQLOperator.Contains);
             string sqlFilter = fp.JoinCondition(
                 String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                 "sqlserver");
@@ -293,7 +293,7 @@ namespace VelbeTia.DAO
             if (string.IsNullOrEmpty(key))
                 return list;
             string sGet = string.Empty;
-            FilterParam fp = new FilterParam(new string[] { "Phone"}, key, FilterParam.FieldType.STRING, FilterParam.SQLOperator.LIKE);
+            FilterParam fp = new FilterParam(new string[] { "Phone"}, key, FilterParam.FieldType.String, FilterParam.SQLOperator.Contains);
             string sqlFilter = fp.JoinCondition(
                 String.Format(" {0}={1} ", "CompanyID", VALVOZOConst.LoginUser.CompanyID),
                 "sqlserver");

@@ -146,7 +146,7 @@ namespace VelbeTia.DAO
             LocalPerson lPerson = null;
             if (personId > 0)
             {
-                FilterParam whereCode = new FilterParam(F_PERSONID,personId.ToString(),FilterParam.FieldType.FTPointValue,FilterParam.SQLOperator.SOEqual,"or");
+                FilterParam whereCode = new FilterParam(F_PERSONID,personId.ToString(),FilterParam.FieldType.Number,FilterParam.SQLOperator.Equal,"or");
                 string whereStr = whereCode.JoinCondition("","sqlserver");
                 DataSet ds = DbAccess.Select(DB_TABLENAME,
                     new string[] { F_PERSONID, F_PERSONNAME, F_PHONE, F_PINYINCODE, F_QQ, F_WANG, F_COMPANY, F_ADDRESS, F_REMARK, F_USERID, F_COMPANYID ,F_GROUP , F_RECENTTIME, F_COUNTALL },
@@ -281,7 +281,7 @@ namespace VelbeTia.DAO
             if (String.IsNullOrEmpty(key))
                 return results;//返回空集
             string res = string.Empty;
-            FilterParam fp = new FilterParam(new string[] { F_PERSONNAME, F_PINYINCODE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
+            FilterParam fp = new FilterParam(new string[] { F_PERSONNAME, F_PINYINCODE}, key, FilterParam.FieldType.String, FilterParam.SQLOperator.Contains, "or");
             string whereStr = fp.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
             DataSet ds = DbAccess.Select(DB_TABLENAME,
                 new string[] { F_PERSONNAME, F_PHONE },
@@ -300,7 +300,7 @@ namespace VelbeTia.DAO
             if (String.IsNullOrEmpty(key))
                 return results;//返回空集
             string res = string.Empty;
-            FilterParam fp = new FilterParam(new string[] { F_PHONE}, key, FilterParam.FieldType.FTStringValue, FilterParam.SQLOperator.SOLike, "or");
+            FilterParam fp = new FilterParam(new string[] { F_PHONE}, key, FilterParam.FieldType.String, FilterParam.SQLOperator.Contains, "or");
             string whereStr = fp.JoinCondition(string.Format(" {0}={1} ", F_USERID, VALVOZOConst.LoginUser.UserID), "sqlserver");
             DataSet ds = DbAccess.Select(DB_TABLENAME,
                 new string[] { F_PERSONNAME, F_PHONE },

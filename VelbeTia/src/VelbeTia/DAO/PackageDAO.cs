@@ -43,7 +43,7 @@ namespace VelbeTia.DAO
         {
             Dictionary<string, string> dicRet = new Dictionary<string, string>();
             string sSql = string.Format("select {0},{1} from {2} where {3}={4} and {8}({5})>7 and {6}={7}",
-                F_PHONE, F_SHELF, DB_TABLENAME, F_STATE, (int)ExpressState.Waiting,
+                F_PHONE, F_SHELF, DB_TABLENAME, F_STATE, (int)ExpressState.NoSigned,
                 F_PHONE, F_USERID, VALVOZOConst.LoginUser.UserID, SqlLength());
             DataSet ds = DbAccess.ExecuteSQLForQuery(sSql);
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -599,7 +599,7 @@ namespace VelbeTia.DAO
         {
             //普通感谢短信 通知短信
             string sRet = "";
-            string sState = ((int)ExpressState.Waiting) + "," + ((int)ExpressState.MessageSended);
+            string sState = ((int)ExpressState.NoSigned) + "," + ((int)ExpressState.Excepted);
             string sql = string.Format("select distinct {0} from {1} where {2}={3} and {4}='{5}' and {6} in({7}) and {0} is not null",
                 F_FETCHCODE, DB_TABLENAME,
                 F_USERID, user.UserID, F_PHONE, EscapeSql(sHandset), F_STATE, sState);
@@ -656,7 +656,7 @@ namespace VelbeTia.DAO
         internal static void SendMessageReturnByHandset(string sHandset, UserInfo user, bool ret, string sOutMsg)
         {
             string sql = string.Format("Select PackageId from Package where Phone='{0}' and {3}={4} and State in ({1},{2})",
-                EscapeSql(sHandset), (int)ExpressState.Waiting, (int)ExpressState.MessageSended, F_USERID, user.UserID);
+                EscapeSql(sHandset), (int)ExpressState.NoSigned, (int)ExpressState.Excepted, F_USERID, user.UserID);
             DataSet ds = DbAccess.ExecuteSQLForQueryNoTrans(sql);
             long iPackageID = 0;
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -712,7 +712,7 @@ namespace VelbeTia.DAO
             try
             {
                 string sql = string.Format("select count(*) from {0} where {1}={2} and {3}='{4}' and {5}={6}",
-                    DB_TABLENAME, F_USERID, user.UserID, F_SHELF, EscapeSql(shelfName), F_STATE, (int)ExpressState.Waiting);
+                    DB_TABLENAME, F_USERID, user.UserID, F_SHELF, EscapeSql(shelfName), F_STATE, (int)ExpressState.NoSigned);
                 object oRet = DbAccess.ExecuteSQLForScale(sql);
                 if (oRet != null)
                 {
@@ -941,7 +941,7 @@ namespace VelbeTia.DAO
                 else sCode = sShelfCode + random.Next(1, 999).ToString("000");
 
                 sSql = string.Format("select FetchCode from {0} where {1}={2} and {3}={4} and  FetchCode='{5}'",
-                    DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.Waiting, sCode);
+                    DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.NoSigned, sCode);
                 object oRet = DbAccess.ExecuteSQLForScale(sSql);
                 Console.WriteLine(string.Format("{0}次-oRet={1}", i, oRet));
                 if (oRet == null || oRet.ToString().Length == 0)
@@ -964,7 +964,7 @@ namespace VelbeTia.DAO
             string sShelfCode = ShelfCache.getInstance().LoadShelfCodeByName(pk.Shelf);//的当天不同架子的取件码不能重复
 
             string sSql = string.Format("select max(FetchCode) from {0} where {1}={2} and {3}={4} and  {5}='{6}'",
-                                    DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.Waiting, F_SHELF, EscapeSql(pk.Shelf));
+                                    DB_TABLENAME, F_USERID, user.UserID, F_STATE, (int)ExpressState.NoSigned, F_SHELF, EscapeSql(pk.Shelf));
             object oRet = DbAccess.ExecuteSQLForScale(sSql);
             if (oRet == null || oRet.ToString().Length == 0)
                 return sShelfCode + "001";
